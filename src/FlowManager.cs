@@ -8,6 +8,7 @@ namespace NorraBex
 	using System.Net;
 	using System.Net.Sockets;
 	using System.Net.Security;
+	using Rss = NorraBex.Xml;
 	/// <summary>
 	/// Manage a flow :
 	/// URL, Flow, controls...
