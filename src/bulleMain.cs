@@ -47,6 +47,10 @@ namespace NorraBex
 		private Splitter splitterDescription;
 		private TextBox textDescription;
 		private System.Windows.Forms.Timer timerRefresh;
+		private MainMenu mainMenu;
+		private MenuItem menuFeeds;
+		private MenuItem menuTools;
+		private ContextMenu contextItems;
 
 		[STAThread]
 		static void Main()
@@ -82,7 +86,27 @@ namespace NorraBex
 			this.splitterDescription = new System.Windows.Forms.Splitter();
 			this.textDescription = new System.Windows.Forms.TextBox();
 			this.timerRefresh = new System.Windows.Forms.Timer(this.components);
+			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
+			this.menuFeeds = new System.Windows.Forms.MenuItem();
+			this.menuTools = new System.Windows.Forms.MenuItem();
+			this.contextItems = new System.Windows.Forms.ContextMenu();
 			this.SuspendLayout();
+			// 
+			// mainMenu
+			// 
+			this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuFeeds,
+			this.menuTools});
+			// 
+			// menuFeeds
+			// 
+			this.menuFeeds.Index = 0;
+			this.menuFeeds.Text = "&Feeds";
+			// 
+			// menuTools
+			// 
+			this.menuTools.Index = 1;
+			this.menuTools.Text = "&Tools";
 			// 
 			// listFlows
 			// 
@@ -117,6 +141,7 @@ namespace NorraBex
 			// 
 			this.listItems.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 			this.columnItem});
+			this.listItems.ContextMenu = this.contextItems;
 			this.listItems.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listItems.FullRowSelect = true;
 			this.listItems.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
@@ -168,6 +193,7 @@ namespace NorraBex
 			this.Controls.Add(this.textDescription);
 			this.Controls.Add(this.splitterFlows);
 			this.Controls.Add(this.listFlows);
+			this.Menu = this.mainMenu;
 			this.Name = "bulleMain";
 			this.Text = "NorraBex";
 			this.Load += new System.EventHandler(this.bulleMain_Load);

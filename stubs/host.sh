@@ -4,6 +4,7 @@
 ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 STARTED=""
 export MONO_IOMAP=all
+export FEED_PORT=${FEED_PORT:-8088}
 export NORRABEX_BROWSER_LOG=${NORRABEX_BROWSER_LOG:-/tmp/norrabex-browser.log}
 
 registry_key() { # $1: key folder under /etc/mono/registry, $2: default value (optional)
@@ -25,11 +26,11 @@ setup_host() {
 			sleep 2
 		fi
 	fi
-	if ! (exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null; then
-		python3 "$ROOT/stubs/feedserver.py" --port 8088 2>/dev/null &
+	if ! (exec 3<>/dev/tcp/127.0.0.1/$FEED_PORT) 2>/dev/null; then
+		python3 "$ROOT/stubs/feedserver.py" --port "$FEED_PORT" 2>/dev/null &
 		STARTED="$STARTED $!"
 		for i in 1 2 3 4 5 6 7 8 9 10; do
-			(exec 3<>/dev/tcp/127.0.0.1/8088) 2>/dev/null && break
+			(exec 3<>/dev/tcp/127.0.0.1/$FEED_PORT) 2>/dev/null && break
 			sleep 0.5
 		done
 	fi

@@ -18,7 +18,7 @@ namespace NorraBex.Tests
 	/// </summary>
 	static class TestHost
 	{
-		public const string Server = "http://127.0.0.1:8088/";
+		public static readonly string Server = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("FEED_PORT") ?? "8088") + "/";
 
 		public static Settings NewSettings()
 		{
