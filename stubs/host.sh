@@ -20,7 +20,8 @@ setup_host() {
 	registry_key "LocalMachine/software/microsoft/windows/currentversion/app paths"
 	if [ -z "${DISPLAY:-}" ]; then
 		export DISPLAY=:99
-		if [ ! -e /tmp/.X11-unix/X99 ]; then
+		if ! { [ -e /tmp/.X99-lock ] && kill -0 $(tr -d ' ' < /tmp/.X99-lock) 2>/dev/null; }; then
+			rm -f /tmp/.X99-lock /tmp/.X11-unix/X99
 			Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
 			STARTED="$STARTED $!"
 			sleep 2
