@@ -6,7 +6,7 @@ using System.Data;
 using System.Xml.XPath;
 using System.Text;
 using System.Timers;
-using RSS;
+using Rss = NorraBex.Xml;
 
 namespace NorraBex
 {

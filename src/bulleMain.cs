@@ -49,6 +49,7 @@ namespace NorraBex
 		private System.Windows.Forms.Timer timerRefresh;
 		private MainMenu mainMenu;
 		private MenuItem menuFeeds;
+		private MenuItem menuProperties;
 		private MenuItem menuTools;
 		private ContextMenu contextItems;
 
@@ -88,6 +89,7 @@ namespace NorraBex
 			this.timerRefresh = new System.Windows.Forms.Timer(this.components);
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
 			this.menuFeeds = new System.Windows.Forms.MenuItem();
+			this.menuProperties = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
 			this.SuspendLayout();
@@ -101,7 +103,15 @@ namespace NorraBex
 			// menuFeeds
 			// 
 			this.menuFeeds.Index = 0;
+			this.menuFeeds.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuProperties});
 			this.menuFeeds.Text = "&Feeds";
+			// 
+			// menuProperties
+			// 
+			this.menuProperties.Index = 0;
+			this.menuProperties.Text = "&Properties";
+			this.menuProperties.Click += new System.EventHandler(this.menuProperties_Click);
 			// 
 			// menuTools
 			// 
@@ -305,6 +315,13 @@ namespace NorraBex
 		{
 			if (listFlows.SelectedItems.Count > 0)
 				ShowItems(listFlows.SelectedItems[0].Tag as FlowManager);
+		}
+
+		private void menuProperties_Click(object sender, EventArgs e)
+		{
+			FlowManager flow = listFlows.SelectedItems.Count > 0 ? listFlows.SelectedItems[0].Tag as FlowManager : null;
+			if (flow != null && flow.Channel != null)
+				new Properties(flow).Show();
 		}
 
 		private void listItems_SelectedIndexChanged(object sender, EventArgs e)
