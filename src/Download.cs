@@ -75,7 +75,7 @@ namespace NorraBex
 			proc6.StartInfo.FileName=this.m_FileName;
 			proc6.StartInfo.ErrorDialog=true;
 			proc6.StartInfo.CreateNoWindow=true;
-			proc6.Start();
+			try { proc6.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); }
 			}
 		}
 		public Download(string url) : this(url, null) {}
@@ -423,7 +423,7 @@ if(NoDownload)
 			myProcess.StartInfo.FileName=this.m_FileName;
 			myProcess.StartInfo.ErrorDialog=true;
 			myProcess.StartInfo.CreateNoWindow=true;
-			myProcess.Start();
+			try { myProcess.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); }
 			}
 
 				this.Close();

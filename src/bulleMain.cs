@@ -51,6 +51,7 @@ namespace NorraBex
 		private MenuItem menuFeeds;
 		private MenuItem menuTools;
 		private ContextMenu contextItems;
+		private MenuItem menuDownload;
 
 		[STAThread]
 		static void Main()
@@ -90,6 +91,7 @@ namespace NorraBex
 			this.menuFeeds = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
+			this.menuDownload = new System.Windows.Forms.MenuItem();
 			this.SuspendLayout();
 			// 
 			// mainMenu
@@ -107,6 +109,18 @@ namespace NorraBex
 			// 
 			this.menuTools.Index = 1;
 			this.menuTools.Text = "&Tools";
+			// 
+			// contextItems
+			// 
+			this.contextItems.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuDownload});
+			this.contextItems.Popup += new System.EventHandler(this.contextItems_Popup);
+			// 
+			// menuDownload
+			// 
+			this.menuDownload.Index = 0;
+			this.menuDownload.Text = "&Download enclosure";
+			this.menuDownload.Click += new System.EventHandler(this.menuDownload_Click);
 			// 
 			// listFlows
 			// 
@@ -317,6 +331,21 @@ namespace NorraBex
 		{
 			if (listItems.SelectedItems.Count > 0)
 				GotoURL(((Rss.RssItem)listItems.SelectedItems[0].Tag).Link.AbsoluteUri);
+		}
+
+		private void contextItems_Popup(object sender, EventArgs e)
+		{
+			Rss.RssEnclosure enclosure = listItems.SelectedItems.Count > 0 ? ((Rss.RssItem)listItems.SelectedItems[0].Tag).Enclosure : null;
+			menuDownload.Enabled = enclosure != null && enclosure.Url != null;
+		}
+
+		/// <summary>
+		/// Downloads the selected item's enclosure into Attach\ and opens it (at once when it is there).
+		/// </summary>
+		private void menuDownload_Click(object sender, EventArgs e)
+		{
+			if (listItems.SelectedItems.Count > 0)
+				new Download(((Rss.RssItem)listItems.SelectedItems[0].Tag).Enclosure.Url);
 		}
 
 		/// <summary>

@@ -3,12 +3,14 @@
 import argparse
 import os
 import sys
+import time
 from datetime import timezone
 from email.utils import formatdate, parsedate_to_datetime
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import unquote, urlsplit
 
 TYPES = {".xml": "application/rss+xml", ".html": "text/html"}
+ENCLOSURE_SIZE = 300 * 1024
 
 
 class FeedHandler(BaseHTTPRequestHandler):
@@ -25,7 +27,23 @@ class FeedHandler(BaseHTTPRequestHandler):
 
     def route(self, head):
         # Later features (auth on a folder, proxying a search site) hook in here.
+        path = urlsplit(self.path).path
+        if path.startswith("/files/"):
+            return self.serve_enclosure(head, not path.startswith("/files/unsized/"))
         self.serve_file(head)
+
+    def serve_enclosure(self, head, sized):
+        # An enclosure of ENCLOSURE_SIZE bytes of a fixed pattern, sent at a visible pace; under
+        # /files/unsized/ without Content-Length, ended by closing the connection.
+        body = bytes(i % 251 for i in range(ENCLOSURE_SIZE))
+        self.send_response(200)
+        self.send_header("Content-Type", "application/octet-stream")
+        if sized:
+            self.send_header("Content-Length", str(len(body)))
+        self.end_headers()
+        for i in range(0, 0 if head else len(body), 16384):
+            self.wfile.write(body[i:i + 16384])
+            time.sleep(0.05)
 
     def resolve(self):
         rel = unquote(urlsplit(self.path).path).lstrip("/")
@@ -59,6 +77,8 @@ class FeedHandler(BaseHTTPRequestHandler):
         with open(path, "rb") as f:
             body = f.read()
         ext = os.path.splitext(path)[1].lower()
+        if ext in TYPES:  # the feeds' links name this server's own port
+            body = body.replace(b"127.0.0.1:8088", b"127.0.0.1:%d" % self.server.server_port)
         self.send_response(200)
         self.send_header("Content-Type", TYPES.get(ext, "application/octet-stream"))
         self.send_header("Content-Length", str(len(body)))
