@@ -58,7 +58,7 @@ namespace NorraBex
 		public string ProxyPass = "";
 		public int RefreshMasterRate = 30;
 		public int RefreshRate = 10;
-		public string Skin = "";
+		public string Skin = "Default";
 		public bool StartMini = false;
 		public int Timeout = 15;
 		public bool UseProxy = false;
