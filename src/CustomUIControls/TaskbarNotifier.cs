@@ -50,9 +50,11 @@ namespace CustomUIControls
 			TopMost = true;
 			AutoScaleMode = AutoScaleMode.None;
 			Size = new Size(220, 100);
-			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+			// No double buffer: under Mono it blanks a shaped window's repaints.
+			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);
 			timer.Interval = 10;
 			timer.Tick += new EventHandler(OnTimer);
+			Disposed += delegate { timer.Dispose(); };
 		}
 
 		protected override bool ShowWithoutActivation
@@ -132,8 +134,6 @@ namespace CustomUIControls
 				if (IsHandleCreated)
 					UpdateStyles();
 			}
-			if (ghost && windows && IsHandleCreated)
-				SetLayeredWindowAttributes(Handle, 0, (byte)(opacity * 255), 2);
 			switch (state)
 			{
 				case TaskbarStates.hidden:
@@ -147,6 +147,8 @@ namespace CustomUIControls
 					Begin(state == TaskbarStates.visible ? TaskbarStates.visible : TaskbarStates.appearing);
 					break;
 			}
+			if (ghost && windows)
+				SetLayeredWindowAttributes(Handle, 0, (byte)(opacity * 255), 2);
 			Invalidate();
 		}
 
