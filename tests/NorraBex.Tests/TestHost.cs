@@ -18,6 +18,21 @@ namespace NorraBex.Tests
 	/// </summary>
 	static class TestHost
 	{
+		/// <summary>
+		/// The program reads skins\ and bulle.wav beside itself: under dotnet test, beside the test host.
+		/// </summary>
+		static TestHost()
+		{
+			string from = AppDomain.CurrentDomain.BaseDirectory;
+			foreach (string file in Directory.GetFiles(Path.Combine(from, "skins"), "*", SearchOption.AllDirectories))
+			{
+				string to = Path.Combine(Application.StartupPath, file.Substring(from.Length).TrimStart('/', '\\'));
+				Directory.CreateDirectory(Path.GetDirectoryName(to));
+				File.Copy(file, to, true);
+			}
+			File.Copy(Path.Combine(from, "bulle.wav"), Path.Combine(Application.StartupPath, "bulle.wav"), true);
+		}
+
 		public static readonly string Server = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("FEED_PORT") ?? "8088") + "/";
 
 		public static Settings NewSettings()
