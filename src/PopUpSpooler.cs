@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using CustomUIControls;
+using Rss = NorraBex.Xml;
 
 namespace NorraBex
 {

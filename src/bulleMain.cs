@@ -1,11 +1,13 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Media;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using CustomUIControls;
 using Microsoft.Win32;
 using NorraBex.Classes;
 using Rss = NorraBex.Xml;
@@ -37,6 +39,17 @@ namespace NorraBex
 		public Hashtable m_listFlowsItems = new Hashtable();
 
 		delegate void FlowDelegate(FlowManager flow);
+		delegate void PopUpDelegate(PopUpSpooler spooler, string title, string text, string url, FlowManager flow);
+		delegate void PopUpClosedDelegate(string url);
+
+		/// <summary>
+		/// Shared by every feed's PopUpSpooler, so that one feed's pop-ups wait for the other's.
+		/// </summary>
+		private AutoResetEvent m_PopUpEvent = new AutoResetEvent(true);
+		/// <summary>
+		/// The links of the items that arrived with a refresh and are not read yet.
+		/// </summary>
+		private List<string> m_Unread = new List<string>();
 
 		private System.ComponentModel.IContainer components;
 		private ListView listFlows;
@@ -255,6 +268,7 @@ namespace NorraBex
 			Flow flow = new Flow();
 			flow.Url = url;
 			flow.Label = label;
+			flow.Suggest = suggest;
 			m_Settings.Flows.Add(flow);
 			m_Settings.WriteSettings();
 			ListFlow(url, label);
@@ -295,11 +309,69 @@ namespace NorraBex
 		}
 
 		/// <summary>
-		/// Raised on the worker thread by a refresh that added or lost items; the list is filled
-		/// again when FlowCatcher posts the feed back.
+		/// Raised on the worker thread by a refresh that added or lost items: the new items are
+		/// unread, and pop up unless Discret or the feed was subscribed without suggest.
 		/// </summary>
 		private void flow_NewElement(object sender, EventArgs e)
 		{
+			FlowManager flow = (FlowManager)sender;
+			lock (m_Unread)
+			{
+				foreach (Rss.RssItem item in flow.NewElements.Items)
+					m_Unread.Add(item.Link.AbsoluteUri);
+			}
+			Flow subscribed = m_Settings.Flows.Find(delegate(Flow f) { return f.Url == flow.Url; });
+			if (m_Settings.Discret || subscribed == null || !subscribed.Suggest)
+				return;
+			PopUpSpooler spooler = new PopUpSpooler(this, new PopUpDelegate(ShowPopUp), new PopUpClosedDelegate(PopUpClosed), flow, m_PopUpEvent);
+			Thread thread = new Thread(new ParameterizedThreadStart(spooler.Start));
+			thread.IsBackground = true;
+			thread.Start();
+		}
+
+		/// <summary>
+		/// Shows a spooler's item in its own pop-up, in the skin and with the timings of the settings.
+		/// </summary>
+		private void ShowPopUp(PopUpSpooler spooler, string title, string text, string url, FlowManager flow)
+		{
+			if (spooler.TBN == null)
+			{
+				spooler.TBN = new TaskbarNotifier();
+				Skin.ReadSkin(m_Settings.Skin).SetTaskbarNotifier(spooler.TBN);
+				spooler.TBN.TitleClick += new EventHandler(PopUpClick);
+				spooler.TBN.ContentClick += new EventHandler(PopUpClick);
+				spooler.TBN.CloseClick += new EventHandler(spooler.Closed);
+				spooler.TBN.Vanished += new EventHandler(spooler.Show);
+			}
+			spooler.TBN.Url = url;
+			spooler.TBN.FlowUrl = flow.Url;
+			spooler.TBN.Show(title, text, m_Settings.AnimationTime, m_Settings.AppearTime * 1000, m_Settings.AnimationTime, m_Settings.Opacity, m_Settings.Ghost);
+			if (m_Settings.SoundEnabled)
+				PlayAudioFile(m_Settings.AudioFileName);
+		}
+
+		private void PopUpClick(object url, EventArgs e)
+		{
+			GotoURL((string)url);
+			if (m_Settings.MarkOnClick)
+				MarkRead((string)url);
+		}
+
+		private void PopUpClosed(string url)
+		{
+			if (m_Settings.MarkOnClose)
+				MarkRead(url);
+		}
+
+		private void MarkRead(string url)
+		{
+			lock (m_Unread)
+				m_Unread.Remove(url);
+			foreach (ListViewItem row in listItems.Items)
+			{
+				if (((Rss.RssItem)row.Tag).Link.AbsoluteUri == url)
+					row.Font = listItems.Font;
+			}
 		}
 
 		private void timerRefresh_Tick(object sender, EventArgs e)
@@ -320,7 +392,15 @@ namespace NorraBex
 			if (flow != null && flow.Channel != null)
 			{
 				foreach (Rss.RssItem item in flow.Channel.Items)
-					listItems.Items.Add(ExtendedHtmlUtility.HtmlEntityDecode(item.Title)).Tag = item;
+				{
+					ListViewItem row = listItems.Items.Add(ExtendedHtmlUtility.HtmlEntityDecode(item.Title));
+					row.Tag = item;
+					lock (m_Unread)
+					{
+						if (m_Unread.Contains(item.Link.AbsoluteUri))
+							row.Font = new Font(listItems.Font, FontStyle.Bold);
+					}
+				}
 			}
 			listItems.EndUpdate();
 		}
@@ -347,7 +427,11 @@ namespace NorraBex
 		private void listItems_DoubleClick(object sender, EventArgs e)
 		{
 			if (listItems.SelectedItems.Count > 0)
-				GotoURL(((Rss.RssItem)listItems.SelectedItems[0].Tag).Link.AbsoluteUri);
+			{
+				string url = ((Rss.RssItem)listItems.SelectedItems[0].Tag).Link.AbsoluteUri;
+				GotoURL(url);
+				MarkRead(url);
+			}
 		}
 
 		private void contextItems_Popup(object sender, EventArgs e)

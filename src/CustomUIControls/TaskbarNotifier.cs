@@ -30,6 +30,14 @@ namespace CustomUIControls
 		public string FlowUrl = "";
 		public event EventHandler TitleClick;
 		public event EventHandler ContentClick;
+		/// <summary>
+		/// Raised with Url as sender when the close button is clicked.
+		/// </summary>
+		public event EventHandler CloseClick;
+		/// <summary>
+		/// Raised with Url as sender when the pop-up has sunk away and hidden.
+		/// </summary>
+		public event EventHandler Vanished;
 
 		private Bitmap background;
 		private Bitmap closeBitmap;
@@ -189,7 +197,11 @@ namespace CustomUIControls
 					if (down > 0)
 						SetHeight(down);
 					else
-						Vanish(); // issue 4: end-of-sinking event here
+					{
+						Vanish();
+						if (Vanished != null)
+							Vanished(Url, EventArgs.Empty);
+					}
 					break;
 			}
 		}
@@ -251,7 +263,11 @@ namespace CustomUIControls
 		{
 			base.OnMouseClick(e);
 			if (CloseRectangle.Contains(e.Location))
-				Vanish(); // issue 4: close event here
+			{
+				Vanish();
+				if (CloseClick != null)
+					CloseClick(Url, EventArgs.Empty);
+			}
 			else if (TitleRectangle.Contains(e.Location) && TitleClick != null)
 				TitleClick(Url, EventArgs.Empty);
 			else if (ContentRectangle.Contains(e.Location) && ContentClick != null)
