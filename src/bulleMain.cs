@@ -232,6 +232,11 @@ namespace NorraBex
 			flow.Url = url;
 			flow.Label = label;
 			m_Settings.Flows.Add(flow);
+			// Keeps the logins the prompt saved in the file meanwhile (FlowManager.pass).
+			Settings saved = Settings.ReadSettings();
+			m_Settings.Accesses = saved.Accesses;
+			m_Settings.UserName = saved.UserName;
+			m_Settings.UserPass = saved.UserPass;
 			m_Settings.WriteSettings();
 			ListFlow(url, label);
 		}

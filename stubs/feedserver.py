@@ -1,6 +1,7 @@
 # Stand-in for the feed sites that can't be reached here: serves stubs/feeds/ over HTTP.
-"""Usage: python3 stubs/feedserver.py [--port 8088] [--root stubs/feeds]"""
+"""Usage: python3 stubs/feedserver.py [--port 8088] [--root stubs/feeds] [--user U --password P]"""
 import argparse
+import base64
 import os
 import sys
 from datetime import timezone
@@ -13,6 +14,7 @@ TYPES = {".xml": "application/rss+xml", ".html": "text/html"}
 
 class FeedHandler(BaseHTTPRequestHandler):
     root = "stubs/feeds"
+    login = None  # the Authorization header the private/ folder asks for
 
     def log_message(self, fmt, *args):
         sys.stderr.write("feedserver: %s\n" % (fmt % args))
@@ -24,7 +26,15 @@ class FeedHandler(BaseHTTPRequestHandler):
         self.route(head=True)
 
     def route(self, head):
-        # Later features (auth on a folder, proxying a search site) hook in here.
+        # Feeds under private/ ask for the --user/--password login (HTTP Basic); later features
+        # (proxying a search site) hook in here.
+        path = self.resolve()
+        private = os.path.join(os.path.realpath(self.root), "private") + os.sep
+        if path and path.startswith(private) and self.headers.get("Authorization") != self.login:
+            self.send_response(401)
+            self.send_header("WWW-Authenticate", 'Basic realm="NorraBex stand-in"')
+            self.send_header("Content-Length", "0")
+            return self.end_headers()
         self.serve_file(head)
 
     def resolve(self):
@@ -72,8 +82,11 @@ def main():
     ap = argparse.ArgumentParser(description="Stand-in feed server")
     ap.add_argument("--port", type=int, default=8088)
     ap.add_argument("--root", default=os.path.join(os.path.dirname(os.path.abspath(__file__)), "feeds"))
+    ap.add_argument("--user", default="")
+    ap.add_argument("--password", default="")
     args = ap.parse_args()
     FeedHandler.root = args.root
+    FeedHandler.login = "Basic " + base64.b64encode(("%s:%s" % (args.user, args.password)).encode()).decode()
     server = ThreadingHTTPServer(("127.0.0.1", args.port), FeedHandler)
     sys.stderr.write("feedserver: serving %s on http://127.0.0.1:%d/\n" % (args.root, args.port))
     try:

@@ -27,7 +27,7 @@ setup_host() {
 		fi
 	fi
 	if ! (exec 3<>/dev/tcp/127.0.0.1/$FEED_PORT) 2>/dev/null; then
-		python3 "$ROOT/stubs/feedserver.py" --port "$FEED_PORT" 2>/dev/null &
+		python3 "$ROOT/stubs/feedserver.py" --port "$FEED_PORT" --user reader --password opensesame 2>/dev/null &
 		STARTED="$STARTED $!"
 		for i in 1 2 3 4 5 6 7 8 9 10; do
 			(exec 3<>/dev/tcp/127.0.0.1/$FEED_PORT) 2>/dev/null && break
