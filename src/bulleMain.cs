@@ -270,6 +270,11 @@ namespace NorraBex
 			flow.Label = label;
 			flow.Suggest = suggest;
 			m_Settings.Flows.Add(flow);
+			// Keeps the logins the prompt saved in the file meanwhile (FlowManager.pass).
+			Settings saved = Settings.ReadSettings();
+			m_Settings.Accesses = saved.Accesses;
+			m_Settings.UserName = saved.UserName;
+			m_Settings.UserPass = saved.UserPass;
 			m_Settings.WriteSettings();
 			ListFlow(url, label);
 		}
