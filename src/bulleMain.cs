@@ -49,6 +49,7 @@ namespace NorraBex
 		private System.Windows.Forms.Timer timerRefresh;
 		private MainMenu mainMenu;
 		private MenuItem menuFeeds;
+		private MenuItem menuAddFeeds;
 		private MenuItem menuTools;
 		private ContextMenu contextItems;
 
@@ -88,6 +89,7 @@ namespace NorraBex
 			this.timerRefresh = new System.Windows.Forms.Timer(this.components);
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
 			this.menuFeeds = new System.Windows.Forms.MenuItem();
+			this.menuAddFeeds = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
 			this.SuspendLayout();
@@ -101,7 +103,15 @@ namespace NorraBex
 			// menuFeeds
 			// 
 			this.menuFeeds.Index = 0;
+			this.menuFeeds.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuAddFeeds});
 			this.menuFeeds.Text = "&Feeds";
+			// 
+			// menuAddFeeds
+			// 
+			this.menuAddFeeds.Index = 0;
+			this.menuAddFeeds.Text = "&Add feeds...";
+			this.menuAddFeeds.Click += new System.EventHandler(this.menuAddFeeds_Click);
 			// 
 			// menuTools
 			// 
@@ -276,6 +286,49 @@ namespace NorraBex
 		/// </summary>
 		private void flow_NewElement(object sender, EventArgs e)
 		{
+		}
+
+		/// <summary>
+		/// Asks for a page's or a feed's address, or keywords, and lists the feeds found in Parse.
+		/// </summary>
+		private void menuAddFeeds_Click(object sender, EventArgs e)
+		{
+			string text = AskText("Add feeds", "A page's or a feed's address, or keywords:");
+			if (text.Length > 0)
+				new Parse(this, text);
+		}
+
+		/// <summary>
+		/// A small box asking for a line of text: what was typed, or "" when cancelled.
+		/// </summary>
+		private string AskText(string title, string prompt)
+		{
+			using (Form box = new Form())
+			{
+				Label label = new Label();
+				label.Text = prompt;
+				label.SetBounds(8, 8, 344, 16);
+				TextBox text = new TextBox();
+				text.Name = "text";
+				text.SetBounds(8, 28, 344, 20);
+				Button ok = new Button();
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.SetBounds(196, 58, 75, 23);
+				Button cancel = new Button();
+				cancel.Text = "Cancel";
+				cancel.DialogResult = DialogResult.Cancel;
+				cancel.SetBounds(277, 58, 75, 23);
+				box.Text = title;
+				box.ClientSize = new Size(360, 90);
+				box.FormBorderStyle = FormBorderStyle.FixedDialog;
+				box.StartPosition = FormStartPosition.CenterParent;
+				box.MinimizeBox = box.MaximizeBox = box.ShowInTaskbar = false;
+				box.Controls.AddRange(new Control[] { label, text, ok, cancel });
+				box.AcceptButton = ok;
+				box.CancelButton = cancel;
+				return box.ShowDialog(this) == DialogResult.OK ? text.Text.Trim() : "";
+			}
 		}
 
 		private void timerRefresh_Tick(object sender, EventArgs e)
