@@ -62,6 +62,7 @@ namespace NorraBex
 		private System.Windows.Forms.Timer timerRefresh;
 		private MainMenu mainMenu;
 		private MenuItem menuFeeds;
+		private MenuItem menuAddFeeds;
 		private MenuItem menuProperties;
 		private MenuItem menuTools;
 		private ContextMenu contextItems;
@@ -103,6 +104,7 @@ namespace NorraBex
 			this.timerRefresh = new System.Windows.Forms.Timer(this.components);
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
 			this.menuFeeds = new System.Windows.Forms.MenuItem();
+			this.menuAddFeeds = new System.Windows.Forms.MenuItem();
 			this.menuProperties = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
@@ -119,12 +121,19 @@ namespace NorraBex
 			// 
 			this.menuFeeds.Index = 0;
 			this.menuFeeds.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuAddFeeds,
 			this.menuProperties});
 			this.menuFeeds.Text = "&Feeds";
 			// 
+			// menuAddFeeds
+			// 
+			this.menuAddFeeds.Index = 0;
+			this.menuAddFeeds.Text = "&Add feeds...";
+			this.menuAddFeeds.Click += new System.EventHandler(this.menuAddFeeds_Click);
+			// 
 			// menuProperties
 			// 
-			this.menuProperties.Index = 0;
+			this.menuProperties.Index = 1;
 			this.menuProperties.Text = "&Properties";
 			this.menuProperties.Click += new System.EventHandler(this.menuProperties_Click);
 			// 
@@ -376,6 +385,49 @@ namespace NorraBex
 			{
 				if (((Rss.RssItem)row.Tag).Link.AbsoluteUri == url)
 					row.Font = listItems.Font;
+			}
+		}
+
+		/// <summary>
+		/// Asks for a page's or a feed's address, or keywords, and lists the feeds found in Parse.
+		/// </summary>
+		private void menuAddFeeds_Click(object sender, EventArgs e)
+		{
+			string text = AskText("Add feeds", "A page's or a feed's address, or keywords:");
+			if (text.Length > 0)
+				new Parse(this, text);
+		}
+
+		/// <summary>
+		/// A small box asking for a line of text: what was typed, or "" when cancelled.
+		/// </summary>
+		private string AskText(string title, string prompt)
+		{
+			using (Form box = new Form())
+			{
+				Label label = new Label();
+				label.Text = prompt;
+				label.SetBounds(8, 8, 344, 16);
+				TextBox text = new TextBox();
+				text.Name = "text";
+				text.SetBounds(8, 28, 344, 20);
+				Button ok = new Button();
+				ok.Text = "OK";
+				ok.DialogResult = DialogResult.OK;
+				ok.SetBounds(196, 58, 75, 23);
+				Button cancel = new Button();
+				cancel.Text = "Cancel";
+				cancel.DialogResult = DialogResult.Cancel;
+				cancel.SetBounds(277, 58, 75, 23);
+				box.Text = title;
+				box.ClientSize = new Size(360, 90);
+				box.FormBorderStyle = FormBorderStyle.FixedDialog;
+				box.StartPosition = FormStartPosition.CenterParent;
+				box.MinimizeBox = box.MaximizeBox = box.ShowInTaskbar = false;
+				box.Controls.AddRange(new Control[] { label, text, ok, cancel });
+				box.AcceptButton = ok;
+				box.CancelButton = cancel;
+				return box.ShowDialog(this) == DialogResult.OK ? text.Text.Trim() : "";
 			}
 		}
 
