@@ -9,18 +9,6 @@ using System.Security.Principal;
 using System.Web;
 using Microsoft.Win32;
 
-using NorraBex.Semaphore;
-using NorraBex.Outils;
-using NorraBex.FeedDataAccess;
-using NorraBex.SkinEngine;
-using NorraBex.Indicator;
-using NorraBex.Services.WebDNS;
-using NorraBex.Splash;
-using NorraBex.BitmapEffects;
-using NorraBex.GuruMed;
-using NorraBex.Article;
-using NorraBex.Horloge;
-
 #endregion
 
 namespace NorraBex

@@ -80,7 +80,7 @@ namespace NorraBex {
       // Keeps only the last path segment, so "...\skins\Blue" becomes "Blue", the name that
       // Skin.ReadSkin and m_Settings.Skin expect.
       for(int n = 0; n < items.Length; n++) {
-        items[n] = items[n].Substring(items[n].LastIndexOf("\\") + 1);
+        items[n] = Path.GetFileName(items[n]);
       }
       comboSkin.DataSource = items;
       // If the stored skin has no folder, the selection stays on whatever binding the data source
@@ -468,16 +468,14 @@ namespace NorraBex {
           rk2 = Registry.LocalMachine.OpenSubKey(keyDirect3D, true);
           // The App Paths subkey is named after the executable file name, for example
           // "NorraBex.exe". Its default value is the full path and "Path" is the folder.
-          int n = Application.ExecutablePath.LastIndexOf (@"\");
-          String subKeyName = Application.ExecutablePath.Substring (n+1);
+          String subKeyName = Path.GetFileName(Application.ExecutablePath);
           rk3 = rk2.CreateSubKey (subKeyName); 
           rk3.SetValue ("", Application.ExecutablePath);
           rk3.SetValue ("Path", Application.StartupPath);
         } else {
           rk.DeleteValue(Assembly.GetExecutingAssembly().GetName().Name);      
           rk2 = Registry.LocalMachine.OpenSubKey(keyDirect3D, true);
-          int n = Application.ExecutablePath.LastIndexOf(@"\");
-          String subKeyName = Application.ExecutablePath.Substring (n+1);
+          String subKeyName = Path.GetFileName(Application.ExecutablePath);
           rk2.DeleteSubKey (subKeyName);
         }
       } catch (Exception exc) {
@@ -516,8 +514,7 @@ namespace NorraBex {
     } // linkLabel1_LinkClicked()
     private void buttonFileOK_Click(object sender, System.EventArgs e) {
       // on prend le répertoire de la dernière sélection
-      int n = m_Settings.DefaultBrowser.LastIndexOf(@"\");
-      string r = m_Settings.DefaultBrowser.Substring(0, n);
+      string r = m_Settings.DefaultBrowser.Length > 0 ? Path.GetDirectoryName(m_Settings.DefaultBrowser) : "";
       openFileDialog.InitialDirectory = r;
       if(openFileDialog.ShowDialog() == DialogResult.OK) {
         textBoxFile.Text = openFileDialog.FileName;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Globalization;
 using System.Resources;
-using MagicLibrary;
 using System.Xml.Serialization;
 using System.IO;
 
@@ -213,6 +212,8 @@ namespace NorraBex
 			m_Settings.NewsListFontSize = settings.NewsListFontSize ;
 			m_Settings.PreviewFontName = settings.PreviewFontName ;
 			m_Settings.PreviewFontSize = settings.PreviewFontSize ;
+			m_Settings.Flows = settings.Flows;
+			m_Settings.Accesses = settings.Accesses;
 			
 
 		}
@@ -249,6 +250,9 @@ namespace NorraBex
 			// language controls, so they must stay after those calls.
 			textBoxFile.Text = bulleMain.getDefaultBrowser(true);
 			comboLanguage.SelectedItem = System.Globalization.CultureInfo.CurrentCulture;
+			// Mono clears the selection for a culture that is not listed: the settings' one then.
+			if (comboLanguage.SelectedIndex < 0)
+				comboLanguage.SelectedItem = new CultureInfo(m_Settings.Culture);
 			// The tree is disabled so the user can only move forward through the wizard buttons,
 			// keeping next_click's NextNode walk valid.
 			this.treeConfig.Enabled = false;
@@ -259,7 +263,7 @@ namespace NorraBex
 		for(int i=0;i<skins.Length;i++)
 		{
 			// Keeps only the folder name, e.g. "C:\App\skins\Blue" becomes "Blue".
-			skins[i] =skins[i].Substring(skins[i].LastIndexOf("\\")+1);
+			skins[i] = System.IO.Path.GetFileName(skins[i]);
 		}
 		comboSkin.DataSource = skins;
 

@@ -50,12 +50,15 @@ namespace NorraBex
 		private MainMenu mainMenu;
 		private MenuItem menuFeeds;
 		private MenuItem menuTools;
+		private MenuItem menuOptions;
 		private ContextMenu contextItems;
 
 		[STAThread]
 		static void Main()
 		{
 			Application.EnableVisualStyles();
+			if (!System.IO.File.Exists(Settings.SettingsFile))
+				new Configuration().ShowInitialDialog();
 			Application.Run(new bulleMain());
 		}
 
@@ -89,6 +92,7 @@ namespace NorraBex
 			this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
 			this.menuFeeds = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
+			this.menuOptions = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
 			this.SuspendLayout();
 			// 
@@ -106,7 +110,15 @@ namespace NorraBex
 			// menuTools
 			// 
 			this.menuTools.Index = 1;
+			this.menuTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuOptions});
 			this.menuTools.Text = "&Tools";
+			// 
+			// menuOptions
+			// 
+			this.menuOptions.Index = 0;
+			this.menuOptions.Text = "&Options...";
+			this.menuOptions.Click += new System.EventHandler(this.menuOptions_Click);
 			// 
 			// listFlows
 			// 
@@ -212,6 +224,23 @@ namespace NorraBex
 			browser = m_Settings.DefaultBrowser;
 			m_Credentials = new NetworkCredential(m_Settings.UserName, m_Settings.GetUserPass());
 			timerRefresh.Interval = Math.Max(1, m_Settings.RefreshRate) * 60000;
+		}
+
+		/// <summary>
+		/// Opens the Options dialog; the settings it saved are put in force when it closes.
+		/// </summary>
+		private void menuOptions_Click(object sender, EventArgs e)
+		{
+			FlowManager flow = listFlows.SelectedItems.Count > 0 ? listFlows.SelectedItems[0].Tag as FlowManager : null;
+			Configuration config = new Configuration(flow, m_Settings);
+			config.Closed += new EventHandler(config_Closed);
+			config.Show();
+		}
+
+		private void config_Closed(object sender, EventArgs e)
+		{
+			m_Settings = Settings.ReadSettings();
+			ApplySettings();
 		}
 
 		private void bulleMain_Load(object sender, EventArgs e)
