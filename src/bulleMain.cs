@@ -65,6 +65,7 @@ namespace NorraBex
 		private MenuItem menuAddFeeds;
 		private MenuItem menuProperties;
 		private MenuItem menuTools;
+		private MenuItem menuOptions;
 		private ContextMenu contextItems;
 		private MenuItem menuDownload;
 
@@ -72,6 +73,8 @@ namespace NorraBex
 		static void Main()
 		{
 			Application.EnableVisualStyles();
+			if (!System.IO.File.Exists(Settings.SettingsFile))
+				new Configuration().ShowInitialDialog();
 			Application.Run(new bulleMain());
 		}
 
@@ -107,6 +110,7 @@ namespace NorraBex
 			this.menuAddFeeds = new System.Windows.Forms.MenuItem();
 			this.menuProperties = new System.Windows.Forms.MenuItem();
 			this.menuTools = new System.Windows.Forms.MenuItem();
+			this.menuOptions = new System.Windows.Forms.MenuItem();
 			this.contextItems = new System.Windows.Forms.ContextMenu();
 			this.menuDownload = new System.Windows.Forms.MenuItem();
 			this.SuspendLayout();
@@ -140,7 +144,15 @@ namespace NorraBex
 			// menuTools
 			// 
 			this.menuTools.Index = 1;
+			this.menuTools.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuOptions});
 			this.menuTools.Text = "&Tools";
+			// 
+			// menuOptions
+			// 
+			this.menuOptions.Index = 0;
+			this.menuOptions.Text = "&Options...";
+			this.menuOptions.Click += new System.EventHandler(this.menuOptions_Click);
 			// 
 			// contextItems
 			// 
@@ -258,6 +270,23 @@ namespace NorraBex
 			browser = m_Settings.DefaultBrowser;
 			m_Credentials = new NetworkCredential(m_Settings.UserName, m_Settings.GetUserPass());
 			timerRefresh.Interval = Math.Max(1, m_Settings.RefreshRate) * 60000;
+		}
+
+		/// <summary>
+		/// Opens the Options dialog; the settings it saved are put in force when it closes.
+		/// </summary>
+		private void menuOptions_Click(object sender, EventArgs e)
+		{
+			FlowManager flow = listFlows.SelectedItems.Count > 0 ? listFlows.SelectedItems[0].Tag as FlowManager : null;
+			Configuration config = new Configuration(flow, m_Settings);
+			config.Closed += new EventHandler(config_Closed);
+			config.Show();
+		}
+
+		private void config_Closed(object sender, EventArgs e)
+		{
+			m_Settings = Settings.ReadSettings();
+			ApplySettings();
 		}
 
 		private void bulleMain_Load(object sender, EventArgs e)
