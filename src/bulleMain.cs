@@ -538,7 +538,7 @@ namespace NorraBex
 		/// <summary>
 		/// A request with the settings' proxy, timeout and the account login.
 		/// </summary>
-		public WebRequest Request(string url)
+		public HttpWebRequest Request(string url)
 		{
 			HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 			IWebProxy proxy = m_Settings.GetProxy();

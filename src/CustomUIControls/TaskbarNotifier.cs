@@ -85,7 +85,7 @@ namespace CustomUIControls
 		[DllImport("user32.dll")]
 		private static extern bool SetLayeredWindowAttributes(IntPtr hwnd, int key, byte alpha, int flags);
 
-		private static Bitmap Load(string path)
+		private static Bitmap LoadBitmap(string path)
 		{
 			return new Bitmap(new MemoryStream(File.ReadAllBytes(path)));
 		}
@@ -95,7 +95,7 @@ namespace CustomUIControls
 		/// </summary>
 		public void SetBackgroundBitmap(string path, Color transparent)
 		{
-			background = Load(path);
+			background = LoadBitmap(path);
 			Size = background.Size;
 			Region region = new Region(Rectangle.Empty);
 			int key = transparent.ToArgb();
@@ -113,7 +113,7 @@ namespace CustomUIControls
 
 		public void SetCloseBitmap(string path, Color transparent, Point position)
 		{
-			closeBitmap = Load(path);
+			closeBitmap = LoadBitmap(path);
 			closeAttributes.SetColorKey(transparent, transparent);
 			closePosition = position;
 		}

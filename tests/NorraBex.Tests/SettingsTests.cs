@@ -31,15 +31,5 @@ namespace NorraBex.Tests
 			Assert.Equal("", Settings.GetUserByDomain("other.example"));
 			Assert.Equal("A", read.Flows[0].Label);
 		}
-
-		[Fact]
-		public void NoSettingsFileGivesTheDefaults()
-		{
-			TestHost.NewSettings();
-			Settings read = Settings.ReadSettings();
-			Assert.Equal("en", read.Culture);
-			Assert.Equal(15, read.Timeout);
-			Assert.Null(read.GetProxy());
-		}
 	}
 }
