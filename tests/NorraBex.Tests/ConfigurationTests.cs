@@ -12,12 +12,8 @@ namespace NorraBex.Tests
 		[Fact]
 		public void OptionsOkSavesTheChangesAndTheMainWindowUsesThem()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" });
-			settings.WriteSettings();
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" }))
 			{
-				main.Show();
 				TestHost.Call(main, "menuOptions_Click", null, EventArgs.Empty);
 				Configuration options = Application.OpenForms.OfType<Configuration>().Single();
 				Assert.Equal(10, TestHost.Find<NumericUpDown>(options, "numRefresh").Value);

@@ -14,14 +14,10 @@ namespace NorraBex.Tests
 		[Fact]
 		public void DownloadWritesTheEnclosureInAttachThenOpensItWithoutTheWindow()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" });
-			settings.WriteSettings();
 			string attach = Path.Combine(Application.StartupPath, "Attach"), file = Path.Combine(attach, "sample.mp3");
 			File.Delete(file);
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" }))
 			{
-				main.Show();
 				ListView flows = TestHost.Find<ListView>(main, "listFlows");
 				ListView items = TestHost.Find<ListView>(main, "listItems");
 				Assert.True(TestHost.Pump(() => flows.Items[0].Tag is FlowManager));

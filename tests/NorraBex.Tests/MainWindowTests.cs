@@ -17,16 +17,13 @@ namespace NorraBex.Tests
 		[Fact]
 		public void StartListsFeedsItemsDescriptionAndOpensTheLink()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" });
-			settings.Flows.Add(new Flow { Url = TestHost.Server + "rss091.xml", Label = "Bulletin" });
-			settings.WriteSettings();
 			string log = Environment.GetEnvironmentVariable("NORRABEX_BROWSER_LOG") ?? "/tmp/norrabex-browser.log";
 			File.Delete(log);
 
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(),
+				new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" },
+				new Flow { Url = TestHost.Server + "rss091.xml", Label = "Bulletin" }))
 			{
-				main.Show();
 				ListView flows = TestHost.Find<ListView>(main, "listFlows");
 				ListView items = TestHost.Find<ListView>(main, "listItems");
 				Assert.Equal(new[] { "News", "Bulletin" }, new[] { flows.Items[0].Text, flows.Items[1].Text });
@@ -50,12 +47,8 @@ namespace NorraBex.Tests
 			using (FeedSource source = new FeedSource())
 			{
 				source.Body = TestHost.Rss20("one");
-				Settings settings = TestHost.NewSettings();
-				settings.Flows.Add(new Flow { Url = source.Url, Label = "Source" });
-				settings.WriteSettings();
-				using (bulleMain main = new bulleMain())
+				using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = source.Url, Label = "Source" }))
 				{
-					main.Show();
 					ListView flows = TestHost.Find<ListView>(main, "listFlows");
 					ListView items = TestHost.Find<ListView>(main, "listItems");
 					Assert.True(TestHost.Pump(() => FlowOf(flows.Items[0]) != null));

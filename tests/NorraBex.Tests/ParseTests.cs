@@ -23,12 +23,7 @@ namespace NorraBex.Tests
 		// The main window, shown, with the feed Old subscribed.
 		static bulleMain MainWithOld()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = Old, Label = "Old" });
-			settings.WriteSettings();
-			bulleMain main = new bulleMain();
-			main.Show();
-			return main;
+			return TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = Old, Label = "Old" });
 		}
 
 		// A Parse on an address where nothing listens, which shows the error, then fed the page.
@@ -49,10 +44,8 @@ namespace NorraBex.Tests
 		[Fact]
 		public void AddFeedsOnAPageListsItsFeedsAndAddsTheTickedOne()
 		{
-			TestHost.NewSettings().WriteSettings();
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings()))
 			{
-				main.Show();
 				Timer answer = new Timer { Interval = 100 };
 				answer.Tick += (s, e) =>
 				{

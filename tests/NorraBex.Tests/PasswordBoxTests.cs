@@ -50,13 +50,9 @@ namespace NorraBex.Tests
 		[Fact]
 		public void AProtectedFeedAsksUntilTheLoginIsRightAndIsFetchedWithItAfterARestart()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = Members, Label = "Members" });
-			settings.WriteSettings();
 			Answer(Ok("reader", "wrong"), Ok("reader", "opensesame"));
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = Members, Label = "Members" }))
 			{
-				main.Show();
 				ListView flows = TestHost.Find<ListView>(main, "listFlows");
 				Assert.True(TestHost.Pump(() => Fetched(flows)));
 				Assert.Equal("First members-only story", ((FlowManager)flows.Items[0].Tag).Channel.Items[0].Title);

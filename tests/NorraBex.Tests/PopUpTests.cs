@@ -27,11 +27,7 @@ namespace NorraBex.Tests
 		{
 			settings.AnimationTime = 20;
 			settings.AppearTime = 1;
-			foreach (FeedSource source in sources)
-				settings.Flows.Add(new Flow { Url = source.Url, Label = source.Url.Substring(source.Url.LastIndexOf(':')) });
-			settings.WriteSettings();
-			bulleMain main = new bulleMain();
-			main.Show();
+			bulleMain main = TestHost.StartMain(settings, sources.Select(s => new Flow { Url = s.Url, Label = s.Url.Substring(s.Url.LastIndexOf(':')) }).ToArray());
 			ListView flows = TestHost.Find<ListView>(main, "listFlows");
 			Assert.True(TestHost.Pump(() => flows.Items.Cast<ListViewItem>().All(r => r.Tag is FlowManager && ((FlowManager)r.Tag).Channel != null)));
 			return main;

@@ -15,12 +15,8 @@ namespace NorraBex.Tests
 		[Fact]
 		public void PropertiesOfTheSelectedFeedShowItsFields()
 		{
-			Settings settings = TestHost.NewSettings();
-			settings.Flows.Add(new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" });
-			settings.WriteSettings();
-			using (bulleMain main = new bulleMain())
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = TestHost.Server + "rss20.xml", Label = "News" }))
 			{
-				main.Show();
 				ListView flows = TestHost.Find<ListView>(main, "listFlows");
 				Assert.True(TestHost.Pump(() => flows.Items[0].Tag is FlowManager));
 				flows.Items[0].Selected = true;

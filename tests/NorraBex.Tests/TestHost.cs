@@ -41,6 +41,18 @@ namespace NorraBex.Tests
 			return new Settings();
 		}
 
+		/// <summary>
+		/// The main window, shown, started on the settings with these feeds subscribed.
+		/// </summary>
+		public static bulleMain StartMain(Settings settings, params Flow[] flows)
+		{
+			settings.Flows.AddRange(flows);
+			settings.WriteSettings();
+			bulleMain main = new bulleMain();
+			main.Show();
+			return main;
+		}
+
 		public static bool Pump(Func<bool> done, int seconds = 20)
 		{
 			DateTime end = DateTime.Now.AddSeconds(seconds);
