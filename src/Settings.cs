@@ -27,10 +27,6 @@ namespace NorraBex
 	{
 		public string Url = "";
 		public string Label = "";
-		/// <summary>
-		/// Whether the feed's new items pop up; feeds of an older settings file count as set.
-		/// </summary>
-		public bool Suggest = true;
 	}
 
 	/// <summary>

@@ -297,7 +297,8 @@ namespace NorraBex
 		}
 
 		/// <summary>
-		/// Subscribes to a feed: keeps it in the settings, lists it and fetches it at once.
+		/// Subscribes to a feed: keeps it in the settings, lists it and fetches it at once. With
+		/// suggest, the feed is also suggested to the feed search site.
 		/// </summary>
 		public void AddFlow(string url, string label, bool suggest)
 		{
@@ -306,7 +307,6 @@ namespace NorraBex
 			Flow flow = new Flow();
 			flow.Url = url;
 			flow.Label = label;
-			flow.Suggest = suggest;
 			m_Settings.Flows.Add(flow);
 			// Keeps the logins the prompt saved in the file meanwhile (FlowManager.pass).
 			Settings saved = Settings.ReadSettings();
@@ -315,6 +315,27 @@ namespace NorraBex
 			m_Settings.UserPass = saved.UserPass;
 			m_Settings.WriteSettings();
 			ListFlow(url, label);
+			if (suggest)
+			{
+				HttpWebRequest request = Request("http://www.feedsearch.example/rss/suggest?url="
+					+ System.Web.HttpUtility.UrlEncode(url) + "&title=" + System.Web.HttpUtility.UrlEncode(label));
+				StartThread(delegate { Suggest(request); });
+			}
+		}
+
+		/// <summary>
+		/// Sends a suggestion to the feed search site; a failure is only logged.
+		/// </summary>
+		private static void Suggest(HttpWebRequest request)
+		{
+			try
+			{
+				request.GetResponse().Close();
+			}
+			catch (Exception e)
+			{
+				Logs.Log(e.Message);
+			}
 		}
 
 		private void ListFlow(string url, string label)
@@ -353,7 +374,7 @@ namespace NorraBex
 
 		/// <summary>
 		/// Raised on the worker thread by a refresh that added or lost items: the new items are
-		/// unread, and pop up unless Discret or the feed was subscribed without suggest.
+		/// unread, and pop up unless Discret.
 		/// </summary>
 		private void flow_NewElement(object sender, EventArgs e)
 		{
@@ -363,8 +384,7 @@ namespace NorraBex
 				foreach (Rss.RssItem item in flow.NewElements.Items)
 					m_Unread.Add(item.Link.AbsoluteUri);
 			}
-			Flow subscribed = m_Settings.Flows.Find(delegate(Flow f) { return f.Url == flow.Url; });
-			if (m_Settings.Discret || subscribed == null || !subscribed.Suggest)
+			if (m_Settings.Discret)
 				return;
 			PopUpSpooler spooler = new PopUpSpooler(this, new PopUpDelegate(ShowPopUp), new PopUpClosedDelegate(PopUpClosed), flow, m_PopUpEvent);
 			Thread thread = new Thread(new ParameterizedThreadStart(spooler.Start));

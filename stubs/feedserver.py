@@ -1,6 +1,7 @@
 # Stand-in for the feed sites that can't be reached here: serves stubs/feeds/ over HTTP, and,
 # asked as a proxy for http://www.feedsearch.example/rss/?q=WORDS, stands in for the feed search
-# site: an RSS 2.0 feed of the items of its feeds whose title or description holds the words.
+# site: an RSS 2.0 feed of the items of its feeds whose title or description holds the words, and
+# of the feeds suggested to it (/rss/suggest?url=ADDRESS&title=TITLE) whose title holds them.
 """Usage: python3 stubs/feedserver.py [--port 8088] [--root stubs/feeds] [--user U --password P]"""
 import argparse
 import base64
@@ -21,6 +22,7 @@ ENCLOSURE_SIZE = 300 * 1024
 class FeedHandler(BaseHTTPRequestHandler):
     root = "stubs/feeds"
     login = None  # the Authorization header the private/ folder asks for
+    suggested = []  # (address, title) of each feed suggested to the feed search site
 
     def log_message(self, fmt, *args):
         sys.stderr.write("feedserver: %s\n" % (fmt % args))
@@ -36,6 +38,12 @@ class FeedHandler(BaseHTTPRequestHandler):
         url = urlsplit(self.path)
         if url.hostname == "www.feedsearch.example" and url.path == "/rss/":
             return self.search(parse_qs(url.query).get("q", [""])[0], head)
+        if url.hostname == "www.feedsearch.example" and url.path == "/rss/suggest":
+            query = parse_qs(url.query)
+            self.suggested.append((query.get("url", [""])[0], query.get("title", [""])[0]))
+            self.send_response(200)
+            self.send_header("Content-Length", "0")
+            return self.end_headers()
         if urlsplit(self.path).path.startswith("/files/"):
             return self.serve_enclosure(head, not urlsplit(self.path).path.startswith("/files/unsized/"))
         path = self.resolve()
@@ -74,6 +82,9 @@ class FeedHandler(BaseHTTPRequestHandler):
                 if words and all(w in text for w in words):
                     items += "<item><title>%s</title><link>%s</link><description>%s</description></item>\n" % tuple(
                         escape(f.get(k, "")) for k in ("title", "link", "description"))
+        for address, title in self.suggested:
+            if words and all(w in title.lower() for w in words):
+                items += "<item><title>%s</title><link>%s</link></item>\n" % (escape(title), escape(address))
         body = ('<?xml version="1.0" encoding="utf-8"?>\n<rss version="2.0"><channel><title>Feed search: %s</title>'
                 "<link>http://www.feedsearch.example/</link><description>Items holding %s</description>\n%s</channel></rss>\n"
                 % (escape(query), escape(query), items)).encode("utf-8")

@@ -75,6 +75,25 @@ namespace NorraBex.Tests
 		}
 
 		[Fact]
+		public void AFeedAddedWithSuggestIsListedByTheFeedSearchSite()
+		{
+			string title = "Suggested" + Guid.NewGuid().ToString("N");
+			using (bulleMain main = MainWithOld())
+			using (Parse parse = ParseOf(main, "<head><link rel=alternate type=application/rss+xml title=" + title + " href=s.xml></head>"))
+			{
+				main.m_Settings.UseProxy = true;
+				main.m_Settings.ProxyName = "127.0.0.1";
+				main.m_Settings.ProxyPort = new Uri(TestHost.Server).Port;
+				Click(parse, TestHost.Find<ListView>(parse, "listFeeds").Items[0]);
+				TestHost.Find<CheckBox>(parse, "checkSuggest").Checked = true;
+				TestHost.Call(parse, "AddBtn_Click", null, EventArgs.Empty);
+				WebClient search = new WebClient { Proxy = main.m_Settings.GetProxy() };
+				string feed = main.m_listFlowsItems.Keys.Cast<string>().Single(u => u != Old);
+				Assert.True(TestHost.Pump(() => search.DownloadString("http://www.feedsearch.example/rss/?q=" + title.ToLower()).Contains("<link>" + feed + "</link>")));
+			}
+		}
+
+		[Fact]
 		public void LinksOfTheHeadAreListedQuotedOrNotAndSubscribedOnesInState2()
 		{
 			using (bulleMain main = MainWithOld())

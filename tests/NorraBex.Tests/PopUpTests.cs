@@ -116,21 +116,18 @@ namespace NorraBex.Tests
 			}
 		}
 
-		[Theory]
-		[InlineData(true, true)]
-		[InlineData(false, false)]
-		public void DiscretOrAnUnsetSuggestShowsNone(bool discret, bool suggest)
+		[Fact]
+		public void DiscretShowsNone()
 		{
 			using (FeedSource a = new FeedSource())
 			{
 				Settings settings = TestHost.NewSettings();
-				settings.Discret = discret;
+				settings.Discret = true;
 				using (bulleMain main = Start(settings, a))
 				{
-					main.m_Settings.Flows[0].Suggest = suggest;
-					a.Body = TestHost.Rss20("unsuggested");
+					a.Body = TestHost.Rss20("discreet");
 					Refresh(main, 1);
-					Assert.False(TestHost.Pump(() => PopUps("unsuggested").Length > 0, 2));
+					Assert.False(TestHost.Pump(() => PopUps("discreet").Length > 0, 2));
 					Assert.True(TestHost.Find<ListView>(main, "listItems").Items[0].Font.Bold);
 				}
 			}
