@@ -273,12 +273,13 @@ namespace NorraBex
 		}
 
 		/// <summary>
-		/// Opens the Options dialog; the settings it saved are put in force when it closes.
+		/// Opens the Options dialog on the settings of the file, with the logins saved there since
+		/// the start; the settings it saved are put in force when it closes.
 		/// </summary>
 		private void menuOptions_Click(object sender, EventArgs e)
 		{
 			FlowManager flow = listFlows.SelectedItems.Count > 0 ? listFlows.SelectedItems[0].Tag as FlowManager : null;
-			Configuration config = new Configuration(flow, m_Settings);
+			Configuration config = new Configuration(flow, Settings.ReadSettings());
 			config.Closed += new EventHandler(config_Closed);
 			config.Show();
 		}

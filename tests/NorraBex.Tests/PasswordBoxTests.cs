@@ -67,6 +67,21 @@ namespace NorraBex.Tests
 		}
 
 		[Fact]
+		public void OptionsOkKeepsALoginRememberedSinceTheStart()
+		{
+			Answer(Ok("reader", "opensesame"));
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = Members, Label = "Members" }))
+			{
+				Assert.True(TestHost.Pump(() => Fetched(TestHost.Find<ListView>(main, "listFlows"))));
+				TestHost.Call(main, "menuOptions_Click", null, EventArgs.Empty);
+				Configuration options = Application.OpenForms.OfType<Configuration>().Single();
+				TestHost.Call(options, "Ok_Click", null, EventArgs.Empty);
+				TestHost.Pump(() => !options.Visible, 5);
+				Assert.Equal("opensesame", Settings.ReadSettings().GetAccess("127.0.0.1").Password);
+			}
+		}
+
+		[Fact]
 		public void TheSavedUserFillsTheDialogAndCancelGivesNoUserAndNoFeed()
 		{
 			Settings settings = TestHost.NewSettings();
