@@ -1,16 +1,19 @@
 # Host set-up shared by test.sh and start.sh (sourced, not run): gives Mono's registry what
-# every Windows has and the program reads, and starts Xvfb and the stand-in feed server when
-# they are not running. stop_started stops only what was started here.
+# every Windows has and the program reads (keys and the user's sound scheme), and starts Xvfb
+# and the stand-in feed server when they are not running. stop_started stops only what was
+# started here.
 ROOT=$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)
 STARTED=""
 export MONO_IOMAP=all
 export FEED_PORT=${FEED_PORT:-8088}
 export NORRABEX_BROWSER_LOG=${NORRABEX_BROWSER_LOG:-/tmp/norrabex-browser.log}
 
-registry_key() { # $1: key folder under /etc/mono/registry, $2: default value (optional)
-	mkdir -p "/etc/mono/registry/$1"
+registry_key() { # $1: key folder under /etc/mono/registry (CurrentUser's: the user's), $2: default value (optional)
+	local dir="/etc/mono/registry/$1"
+	[ "${1%%/*}" != CurrentUser ] || dir=~/.mono/registry/"$1"
+	mkdir -p "$dir"
 	[ -z "${2:-}" ] || printf '<values>\n<value name=""\ntype="string">%s</value>\n</values>\n' "$2" \
-		> "/etc/mono/registry/$1/values.xml"
+		> "$dir/values.xml"
 }
 
 setup_host() {
@@ -18,6 +21,9 @@ setup_host() {
 	registry_key ClassesRoot/http/shell/open/command "$ROOT/stubs/browser.sh &quot;%1&quot;"
 	registry_key LocalMachine/software/microsoft/windows/currentversion/run
 	registry_key "LocalMachine/software/microsoft/windows/currentversion/app paths"
+	for event in systemasterisk systemexclamation systemnotification; do # the user's sound scheme
+		registry_key "CurrentUser/appevents/schemes/apps/.default/$event/.current" "$ROOT/src/bulle.wav"
+	done
 	if [ -z "${DISPLAY:-}" ]; then
 		export DISPLAY=:99
 		if ! { [ -e /tmp/.X99-lock ] && kill -0 $(tr -d ' ' < /tmp/.X99-lock) 2>/dev/null; }; then
