@@ -222,9 +222,12 @@ namespace NorraBex {
       try {
         key1 = Registry.CurrentUser.OpenSubKey(keyname, false);
         foreach(string s in key1.GetSubKeyNames()) {
-          // Only the last opened key2 is closed in finally.
+          // Each key2 is closed before the next one is opened; the last one in finally.
+          if(key2 != null) {
+            key2.Close();
+          }
           key2 = key1.OpenSubKey (s + @"\.Current", false);
-          if(key2 != null && key2.GetValue(null).ToString().Length > 0) {
+          if(key2 != null && key2.GetValue(null, "").ToString().Length > 0) {
             events.Add(s, key2.GetValue(null).ToString());
           }
         }
@@ -343,7 +346,7 @@ namespace NorraBex {
           panelCategories.Visible = false;
           panelDisplay.Visible = true;
           panelRefresh.Visible = false;
-          panelRefresh.Dock = DockStyle.Fill;
+          panelDisplay.Dock = DockStyle.Fill;
           break;
         case 1:
           panelLan.Visible = false;
@@ -483,6 +486,12 @@ namespace NorraBex {
       } finally {
         if(rk != null) {
           rk.Close();
+        }
+        if(rk2 != null) {
+          rk2.Close();
+        }
+        if(rk3 != null) {
+          rk3.Close();
         }
       }
       reg = null;

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace NorraBex.Tests
@@ -53,6 +54,29 @@ namespace NorraBex.Tests
 			Assert.Equal("Finish", finish);
 			Assert.True(File.Exists(Settings.SettingsFile));
 			Assert.Equal("Default", Settings.ReadSettings().Skin);
+		}
+
+		[Fact]
+		public void EventsSkipAnEventWithoutASoundAndTheDisplayPageFillsTheDialog()
+		{
+			const string noSound = @"AppEvents\Schemes\Apps\.Default\NoSound";
+			Registry.CurrentUser.CreateSubKey(noSound + @"\.Current").Close();
+			try
+			{
+				using (Configuration options = new Configuration(null, new Settings()))
+				{
+					options.Show();
+					Assert.Equal(new[] { "systemasterisk", "systemexclamation", "systemnotification" },
+						TestHost.Find<ComboBox>(options, "comboSounds").Items.Cast<string>().OrderBy(name => name));
+					TreeView tree = TestHost.Find<TreeView>(options, "treeConfig");
+					tree.SelectedNode = tree.Nodes[2];
+					Assert.Equal(DockStyle.Fill, TestHost.Find<Panel>(options, "panelDisplay").Dock);
+				}
+			}
+			finally
+			{
+				Registry.CurrentUser.DeleteSubKeyTree(noSound);
+			}
 		}
 
 		[Fact]
