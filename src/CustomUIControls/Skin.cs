@@ -343,15 +343,15 @@ namespace CustomUIControls
                 taskbarNotifier.NormalContentColor = this.normalContentColor;
 
             // Without a hover colour the text keeps its normal colour on hover instead of the
-            // notifier's previous hover colour.
+            // notifier's previous hover colour; with neither, the notifier's hover colour stays.
             if (this.HoverTitleColor.Length > 0)
                 taskbarNotifier.HoverTitleColor = this.hoverTitleColor;
-            else
+            else if (this.TitleColor.Length > 0)
                 taskbarNotifier.HoverTitleColor = this.normalTitleColor;
 
             if (this.HoverContentColor.Length > 0)
                 taskbarNotifier.HoverContentColor = this.hoverContentColor;
-            else
+            else if (this.ContentColor.Length > 0)
                 taskbarNotifier.HoverContentColor = this.normalContentColor;
 
             // Matching is case-insensitive and takes one style only; an unknown name becomes
@@ -483,7 +483,7 @@ namespace CustomUIControls
             {
                 // The stream is closed in the finally block whether deserialization succeeds or
                 // throws.
-                FileStream fs = new FileStream(directory + "skin.xml", System.IO.FileMode.Open);
+                FileStream fs = new FileStream(directory + "skin.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 try
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Skin));
@@ -493,9 +493,11 @@ namespace CustomUIControls
                     serializer.UnknownAttribute += new XmlAttributeEventHandler(serializer_UnknownAttribute);
                     skin = (Skin)serializer.Deserialize(fs);
                     // Image names in the file are relative to the theme directory. The prefix is
-                    // added once here, so a second pass would double it.
-                    skin.BackgroundBitmapPath = directory + skin.BackgroundBitmapPath;
-                    skin.CloseBitmapPath = directory + skin.CloseBitmapPath;
+                    // added once here, so a second pass would double it; an omitted name stays empty.
+                    if (skin.BackgroundBitmapPath.Length > 0)
+                        skin.BackgroundBitmapPath = directory + skin.BackgroundBitmapPath;
+                    if (skin.CloseBitmapPath.Length > 0)
+                        skin.CloseBitmapPath = directory + skin.CloseBitmapPath;
                     skin.folder = directory;
                     return skin;
                 }

@@ -25,6 +25,27 @@ namespace NorraBex.Tests
 		}
 
 		[Fact]
+		public void ASkinWithoutBitmapsOrColoursLeavesTheNotifiersOwn()
+		{
+			string folder = Path.Combine(Application.StartupPath, "skins", "Plain");
+			Directory.CreateDirectory(folder);
+			File.WriteAllText(Path.Combine(folder, "skin.xml"), "<Skin><Name>Plain</Name></Skin>");
+			try
+			{
+				using (TaskbarNotifier tbn = new TaskbarNotifier())
+				{
+					Skin.ReadSkin("Plain").SetTaskbarNotifier(tbn);
+					Assert.Equal(Color.Blue, tbn.HoverTitleColor);
+					Assert.Equal(Color.Blue, tbn.HoverContentColor);
+				}
+			}
+			finally
+			{
+				Directory.Delete(folder, true);
+			}
+		}
+
+		[Fact]
 		public void ShowRisesAtBottomRightStaysAndSinks()
 		{
 			Skin skin;
