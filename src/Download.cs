@@ -75,7 +75,7 @@ namespace NorraBex
 			proc6.StartInfo.FileName=this.m_FileName;
 			proc6.StartInfo.ErrorDialog=true;
 			proc6.StartInfo.CreateNoWindow=true;
-			try { proc6.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); }
+			try { proc6.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); } finally { proc6.Dispose(); }
 			}
 		}
 		public Download(string url) : this(url, null) {}
@@ -411,10 +411,9 @@ namespace NorraBex
 			
 BinaryWriter w = new BinaryWriter( new FileStream(m_FileName, System.IO.FileMode.Create));
 				
-					w.Write(dataDownloaded); 
+					try { w.Write(dataDownloaded); } finally { w.Close(); }
 				
 				
-				w.Close();
 if(NoDownload)
 				{
 
@@ -423,7 +422,7 @@ if(NoDownload)
 			myProcess.StartInfo.FileName=this.m_FileName;
 			myProcess.StartInfo.ErrorDialog=true;
 			myProcess.StartInfo.CreateNoWindow=true;
-			try { myProcess.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); }
+			try { myProcess.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); } finally { myProcess.Dispose(); }
 			}
 
 				this.Close();
@@ -447,10 +446,10 @@ if(NoDownload)
 			dnldThread.ProgressCallback += new DownloadProgressHandler(this.DownloadProgressCallback);
 
 			// create download thread
-			Thread thread = new Thread(new ThreadStart(dnldThread.Download));
+			t = new Thread(new ThreadStart(dnldThread.Download));
 
 			// start thread
-			thread.Start();
+			t.Start();
 
 		}
 
