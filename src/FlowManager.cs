@@ -208,7 +208,10 @@ namespace NorraBex
 							// leaves the request anonymous; on a new login the refresh recurses
 							// and returns, and each further 401 prompts again.
 							m_Credential=null;
-							if(this.pass(e.Response.ResponseUri))
+							Uri adress=e.Response.ResponseUri;
+							// The error answer is closed first, so its connection is free for the retry.
+							e.Response.Close();
+							if(this.pass(adress))
 							{
 								this.RefreshNow();
 								return;
@@ -216,6 +219,7 @@ namespace NorraBex
 						}
 						else
 						{
+							e.Response.Close();
 							updateDoneEvent.Set();
 						}
 					}
@@ -280,7 +284,8 @@ namespace NorraBex
 					if (b)
 					{
 						// The event fires only when something was added or removed.
-						v(this,null);
+						if (v!=null)
+							v(this,null);
 						updateDoneEvent.Set();
 					}
 				}
@@ -336,8 +341,8 @@ namespace NorraBex
 			}
 		}
 		/// <summary>
-		/// Returns null when building or posting fails; Read then throws and RefreshNow marks the
-		/// flow unreachable.
+		/// Returns null when building or posting fails, logging why; Read then throws and RefreshNow
+		/// marks the flow unreachable.
 		/// </summary>
 		private HttpWebRequest Request()
 		{
@@ -368,14 +373,14 @@ namespace NorraBex
 					request.ContentLength=m_PostData.Length;
 					// Writing the body here sends it before the response is read by the caller.
 					requestStream=request.GetRequestStream();
-					requestStream.Write(m_PostData,0,m_PostData.Length);
-					requestStream.Close();
+					try { requestStream.Write(m_PostData,0,m_PostData.Length); }
+					finally { requestStream.Close(); }
 				}
 				return request;
 			}
 			catch(Exception e)
 			{
-				System.Console.WriteLine("{0} {1}",e.Message,Thread.CurrentThread.Name);
+				NorraBex.Classes.Logs.Log(e.Message+" ("+Url+")");
 				return null;
 			}
 		}

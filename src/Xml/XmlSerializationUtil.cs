@@ -14,7 +14,8 @@ namespace NorraBex.Xml
 
 		/// <summary>
 		/// Sets the public property named like the current node, ignoring case, from its trimmed
-		/// inner XML. Returns false, reading nothing, when no property matches.
+		/// inner XML, read in the invariant culture. Returns false, reading nothing, when no
+		/// property matches.
 		/// </summary>
 		internal static bool DecodeXmlTextReaderValue(object instance, PropertyInfo propertyInfo, XmlReader xmlTextReader)
 		{	
@@ -27,7 +28,7 @@ namespace NorraBex.Xml
 			if (propertyInfo.PropertyType.Equals(typeof(string)))
 				propertyInfo.SetValue(instance,Decode(xmlTextReader.ReadInnerXml().Trim()),null);
 			else
-				propertyInfo.SetValue(instance,TypeDescriptor.GetConverter(propertyInfo.PropertyType).ConvertFromString(xmlTextReader.ReadInnerXml().Trim()),null);
+				propertyInfo.SetValue(instance,TypeDescriptor.GetConverter(propertyInfo.PropertyType).ConvertFromInvariantString(xmlTextReader.ReadInnerXml().Trim()),null);
 
 			return true;
 			

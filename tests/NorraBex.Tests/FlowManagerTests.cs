@@ -20,13 +20,17 @@ namespace NorraBex.Tests
 				int raised = 0;
 				FlowManager flow = new FlowManager(source.Url, null, null, 15, false);
 				flow.NewElement += delegate { raised++; };
+				FlowManager unwatched = new FlowManager(source.Url, null, null, 15, false);
 				flow.RefreshNow();
+				unwatched.RefreshNow();
 				Assert.Equal(0, raised);
 				Assert.Empty(flow.NewElements.Items);
 
 				source.Body = TestHost.Rss20("kept", "added");
 				flow.RefreshNow();
+				unwatched.RefreshNow();
 				Assert.Equal(1, raised);
+				Assert.Equal(new[] { "added" }, Titles(unwatched.NewElements));
 				Assert.Equal(new[] { "added" }, Titles(flow.NewElements));
 				Assert.Equal(new[] { "dropped" }, Titles(flow.LostElements));
 				Assert.Equal(new[] { "kept", "added" }, Titles(flow.Channel));
