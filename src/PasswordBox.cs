@@ -358,15 +358,18 @@ namespace NorraBex
 			pc.labelSite.Text = uri.Host;
 			// Keeps the prompt above other windows so it is not missed.
 			pc.TopMost = true;
+			// Closing the dialog without a button counts as Cancel.
+			s_User = null;
 			// Blocks until a button handler closes the dialog; Escape runs the Cancel handler too,
 			// since it is the CancelButton.
 			pc.ShowDialog();
-			// Results are read from static fields, so they hold whatever the last button click
-			// stored. After Cancel the user comes back null, while password and remember keep the
-			// values from the previous OK.
+			// Results are read from static fields, so they hold what this dialog's OK stored. After
+			// Cancel the user comes back null, while password and remember keep the values from the
+			// previous OK.
 			user = s_User;
 			password = s_Pass;
 			remember = s_Remember;
+			pc.Dispose();
 		}
 		#endregion
 

@@ -82,7 +82,7 @@ namespace NorraBex.Tests
 		}
 
 		[Fact]
-		public void TheSavedUserFillsTheDialogAndCancelGivesNoUserAndNoFeed()
+		public void TheSavedUserFillsTheDialogAndCancelOrCloseGivesNoUserAndNoFeed()
 		{
 			Settings settings = TestHost.NewSettings();
 			settings.SetAccess("127.0.0.1", "ann", "secret");
@@ -101,6 +101,12 @@ namespace NorraBex.Tests
 			PasswordBox.AskCredential(new Uri(Members), ref user, ref pass, ref remember);
 			Assert.Equal("ann", shown);
 			Assert.Equal('*', hidden);
+			Assert.Null(user);
+
+			Answer(Ok("reader", "opensesame"), box => box.Close());
+			PasswordBox.AskCredential(new Uri(Members), ref user, ref pass, ref remember);
+			Assert.Equal("reader", user);
+			PasswordBox.AskCredential(new Uri(Members), ref user, ref pass, ref remember);
 			Assert.Null(user);
 
 			Answer(cancel);
