@@ -102,7 +102,7 @@ namespace NorraBex
             // ends the search and the animation.
             try
             {
-                if (url.IndexOf("http://")<0)
+                if (url.IndexOf("http://")<0 && url.IndexOf("https://")<0)
                 {
                     panelSuggest.Visible = false;
                     // The keyword is encoded as code page 1251 and then decoded as ASCII. Every
@@ -691,7 +691,8 @@ namespace NorraBex
                             && attrs["href"] != null)
                         {
                             Uri url = new System.Uri(this.uri, attrs["href"].Value);
-                            ListViewItem lwi = new ListViewItem(new string[]{ExtendedHtmlUtility.HtmlEntityDecode(attrs["title"].Value),url.AbsoluteUri});
+                            // A link without a title is listed under its address.
+                            ListViewItem lwi = new ListViewItem(new string[]{attrs["title"] != null ? ExtendedHtmlUtility.HtmlEntityDecode(attrs["title"].Value) : url.AbsoluteUri,url.AbsoluteUri});
                             // New rows start unchecked (state 0). State 2 replaces this when the
                             // address is already among the reader's feeds.
                             lwi.StateImageIndex = 0;
@@ -735,13 +736,25 @@ namespace NorraBex
                 cmt2 = cmt % imageListLogos.Images.Count;
                 cmt++;
 
-                logo.Image = imageListLogos.Images[cmt2];
+                SetLogo(imageListLogos.Images[cmt2]);
                 Thread.Sleep(30);
             } while (!m_SearchDone);
 
             // Once the search is done the logo is reset to its first frame.
             if (imageListLogos.Images.Count > 0)
-                logo.Image = imageListLogos.Images[0];
+                SetLogo(imageListLogos.Images[0]);
+        }
+
+        /// <summary>
+        /// The logo belongs to the form's thread: once the form has its window, the image is set
+        /// there.
+        /// </summary>
+        private void SetLogo(Image image)
+        {
+            if (logo.InvokeRequired)
+                logo.Invoke(new MethodInvoker(delegate { logo.Image = image; }));
+            else
+                logo.Image = image;
         }
 	
         #region Evenements
@@ -755,6 +768,14 @@ namespace NorraBex
         {
             try
             {
+                // The answer comes on a pool thread; the rest runs on the form's thread, which owns
+                // the controls it changes.
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new AsyncCallback(HTTPResponseCallback), ar);
+                    return;
+                }
+
                 // request state
                 RequestState rs = (RequestState)ar.AsyncState;
 
@@ -777,13 +798,16 @@ namespace NorraBex
                     labelResults.Text = exc.Message;
                     m_SearchDone = true;
                     m_LogoRotateThread.Abort();
+                    // The label keeps the error: the count below is not shown.
+                    return;
                 }
                 finally
                 {
                     // A content type containing "html" (for example "text/html; charset=utf-8",
                     // where the match is at index 5) is scanned as a page for feed links. Any
-                    // other type is treated as a feed address and loaded directly.
-                    if (response.ContentType.IndexOf("html") > 0)
+                    // other type is treated as a feed address and loaded directly. With no
+                    // answer, there is nothing to read.
+                    if (response != null && response.ContentType.IndexOf("html") > 0)
                     {
                         // page search for alternate links
                         string cl = "";
@@ -795,22 +819,21 @@ namespace NorraBex
                         LinkTagsCollection ltc = new LinkTagsCollection();
 
 
-                        // The page is decoded as ISO-8859-1 and its lines are joined with no
-                        // separator. A tag split across lines therefore ends up with its parts run
-                        // together.
+                        // The page is decoded as ISO-8859-1 and its lines are joined with line
+                        // breaks, so a tag split across lines keeps its parts apart.
                         reader = new StreamReader(s, Encoding.GetEncoding("iso-8859-1"));
 
                         // look up all lines
                         while ((cl = reader.ReadLine()) != null)
                         {
-                            content += cl;
+                            content += cl + "\n";
                         }
 
                         // Results are added to the list inside SearchForAlternateLinks itself, so
                         // its return value carries no information.
                         SearchForAlternateLinks(content);
                     }
-                    else
+                    else if (response != null)
                     {
                         // get the url
                         flow = new FlowManager(rs.FlowUrl, parentForm.m_Credentials, parentForm.m_Settings.GetProxy(), parentForm.m_Settings.Timeout, false);
@@ -840,10 +863,11 @@ namespace NorraBex
                         }
                     }
                     // Close the stream object
-                    s.Close();
+                    if (s != null)
+                        s.Close();
                 }
-                // This runs whatever the outcome, so the label always ends up showing the final
-                // count, including 0.
+                // This runs once the answer is read, so the label ends up showing the final count,
+                // including 0.
                 labelResults.Text = labelFound.Text + " " + ResultsCount.ToString();
                 // Add and suggest stay disabled unless at least one feed was found.
                 if (ResultsCount > 0)
@@ -866,6 +890,8 @@ namespace NorraBex
             catch (System.Exception exc)
             {
                 Logs.Log(exc.Message + " " + exc.StackTrace);
+                labelResults.Text = exc.Message;
+                m_SearchDone = true;
             }
         }
 

@@ -26,19 +26,84 @@ namespace NorraBex.Tests
 			return TestHost.StartMain(TestHost.NewSettings(), new Flow { Url = Old, Label = "Old" });
 		}
 
-		// A Parse on an address where nothing listens, which shows the error, then fed the page.
-		static Parse ParseOf(bulleMain main, string html)
+		// An address on this machine where nothing listens.
+		static string Nowhere(string scheme)
 		{
 			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
 			probe.Start();
-			string nowhere = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/page.html";
+			string nowhere = scheme + "://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/page.html";
 			probe.Stop();
-			Parse parse = new Parse(main, nowhere);
+			return nowhere;
+		}
+
+		// The error that a request to this address ends with.
+		static string ErrorOf(string address)
+		{
+			return Assert.Throws<WebException>(() => WebRequest.Create(address).GetResponse()).Message;
+		}
+
+		// Waits for the search to end showing this error.
+		static void AssertFailed(Parse parse, string error)
+		{
 			Label results = TestHost.Find<Label>(parse, "labelResults");
 			Assert.True(TestHost.Pump(() => results.Text != TestHost.Find<Label>(parse, "labelSearching").Text));
-			Assert.DoesNotContain(TestHost.Find<Label>(parse, "labelFound").Text, results.Text);
+			Assert.Equal(error, results.Text);
+		}
+
+		// A Parse on an address where nothing listens, which shows the error, then fed the page.
+		static Parse ParseOf(bulleMain main, string html)
+		{
+			string nowhere = Nowhere("http");
+			Parse parse = new Parse(main, nowhere);
+			AssertFailed(parse, ErrorOf(nowhere));
 			TestHost.Call(parse, "SearchForAlternateLinks", html);
 			return parse;
+		}
+
+		[Fact]
+		public void AServedPageIsReadOnTheFormsThreadTagsSplitOrUntitledIncluded()
+		{
+			bool check = Control.CheckForIllegalCrossThreadCalls;
+			Control.CheckForIllegalCrossThreadCalls = true;
+			try
+			{
+				using (bulleMain main = TestHost.StartMain(TestHost.NewSettings()))
+				using (FeedSource page = new FeedSource { Type = "text/html" })
+				{
+					page.Body = "<html><head><link rel=alternate type=application/rss+xml href=/untitled.xml>\n"
+						+ "<link\nrel=alternate type=application/rss+xml title=Split href=/split.xml></head></html>";
+					using (Parse parse = new Parse(main, page.Url))
+					{
+						ListView list = TestHost.Find<ListView>(parse, "listFeeds");
+						Assert.True(TestHost.Pump(() => TestHost.Find<Label>(parse, "labelResults").Text.EndsWith(" 2")));
+						string untitled = new Uri(new Uri(page.Url), "/untitled.xml").AbsoluteUri;
+						Assert.Equal(new[] { untitled, "Split" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+					}
+				}
+			}
+			finally
+			{
+				Control.CheckForIllegalCrossThreadCalls = check;
+			}
+		}
+
+		[Fact]
+		public void AnHttpsAddressIsFetchedAndALinkThatCannotBeReadEndsTheSearch()
+		{
+			using (bulleMain main = TestHost.StartMain(TestHost.NewSettings()))
+			using (FeedSource page = new FeedSource { Type = "text/html" })
+			{
+				string https = Nowhere("https");
+				using (Parse parse = new Parse(main, https))
+				{
+					AssertFailed(parse, ErrorOf(https));
+					Assert.Equal(https, ((Uri)parse.GetType().GetField("uri", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(parse)).AbsoluteUri);
+				}
+				const string bad = "http://127.0.0.1:99999/x.xml";
+				page.Body = "<head><link rel=alternate type=application/rss+xml title=Bad href=" + bad + "></head>";
+				using (Parse parse = new Parse(main, page.Url))
+					AssertFailed(parse, Assert.Throws<UriFormatException>(() => new Uri(bad)).Message);
+			}
 		}
 
 		[Fact]

@@ -91,7 +91,7 @@ namespace NorraBex.Tests
 	sealed class FeedSource : IDisposable
 	{
 		readonly HttpListener m_Listener = new HttpListener();
-		public volatile string Body = TestHost.Rss20();
+		public volatile string Body = TestHost.Rss20(), Type = "application/rss+xml";
 		public string Url;
 
 		public FeedSource()
@@ -114,7 +114,7 @@ namespace NorraBex.Tests
 				{
 					HttpListenerContext context = m_Listener.GetContext();
 					byte[] data = Encoding.UTF8.GetBytes(Body);
-					context.Response.ContentType = "application/rss+xml";
+					context.Response.ContentType = Type;
 					context.Response.ContentLength64 = data.Length;
 					context.Response.OutputStream.Write(data, 0, data.Length);
 					context.Response.Close();
