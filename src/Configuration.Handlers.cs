@@ -178,7 +178,7 @@ namespace NorraBex {
       m_Settings.AppearTime = (int)numAppearTime.Value;
       m_Settings.AnimationTime = (int)numAnimationTime.Value;
       // Percentage back to a fraction: 85 becomes 0.85.
-      m_Settings.Opacity = (double)(((double)opacity.Value) / 100);
+      m_Settings.Opacity = (double)opacity.Value / 100;
       Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_Settings.Culture);
     } // SaveGui()
 
@@ -391,8 +391,8 @@ namespace NorraBex {
       // culture.
       DirectoryInfo[] dirs = dir.GetDirectories("??");
       foreach(DirectoryInfo d in dirs) {
-        CultureInfo my = new CultureInfo(d.Name);
-        comboLanguage.Items.Add(my);
+        CultureInfo culture = new CultureInfo(d.Name);
+        comboLanguage.Items.Add(culture);
       }
       comboLanguage.ValueMember="NativeName";
       // populate the combobox selectedindex
@@ -418,7 +418,7 @@ namespace NorraBex {
       // animation time is passed unscaled for both the show and hide phases.
       m_TBN.Show("Lorem ipsum", "Lorem ipsum dolor sit amet, consectetur adipisicing elit, " +
         "sed do eiusmod tempor incididunt ut labore [...]",(int)numAnimationTime.Value, (int)numAppearTime.Value * 1000,
-        (int)numAnimationTime.Value, (double)((double)opacity.Value / 100), checkBoxGhost.Checked);
+        (int)numAnimationTime.Value, (double)opacity.Value / 100, checkBoxGhost.Checked);
     } // ShowPopUp()
     private void GotoNews(object url, EventArgs e) {
       // The sender carries the URL string, not the control that raised the event.
@@ -452,7 +452,7 @@ namespace NorraBex {
       RegistryKey rk2 = null;
       RegistryKey rk3 = null;
       string keyname = @"Software\Microsoft\Windows\CurrentVersion\Run";
-      string keyDirect3D = @"Software\Microsoft\Windows\CurrentVersion\App Paths";
+      string keyAppPaths = @"Software\Microsoft\Windows\CurrentVersion\App Paths";
       // Asserts read, write and create access for the Run key only. The App Paths key is not
       // listed.
       RegistryPermission reg = new RegistryPermission(RegistryPermissionAccess.Write | RegistryPermissionAccess.Read | RegistryPermissionAccess.Create, keyname);
@@ -460,15 +460,15 @@ namespace NorraBex {
       try {
         rk = Registry.LocalMachine.OpenSubKey(keyname, true);
         if(checkWinStartUp.Checked) {
-          FileInfo logFile = new FileInfo(Application.StartupPath + "\\NorraBex.lnk");
+          FileInfo shortcut = new FileInfo(Application.StartupPath + "\\NorraBex.lnk");
           // Starting through the shortcut is preferred when one sits next to the executable.
           // Otherwise the executable path is registered.
-          if(logFile.Exists) {
+          if(shortcut.Exists) {
             rk.SetValue(Assembly.GetExecutingAssembly().GetName().Name, Application.StartupPath + "\\NorraBex.lnk");
           } else {
             rk.SetValue(Assembly.GetExecutingAssembly().GetName().Name, Application.ExecutablePath);
           }
-          rk2 = Registry.LocalMachine.OpenSubKey(keyDirect3D, true);
+          rk2 = Registry.LocalMachine.OpenSubKey(keyAppPaths, true);
           // The App Paths subkey is named after the executable file name, for example
           // "NorraBex.exe". Its default value is the full path and "Path" is the folder.
           String subKeyName = Path.GetFileName(Application.ExecutablePath);
@@ -477,7 +477,7 @@ namespace NorraBex {
           rk3.SetValue ("Path", Application.StartupPath);
         } else {
           rk.DeleteValue(Assembly.GetExecutingAssembly().GetName().Name);      
-          rk2 = Registry.LocalMachine.OpenSubKey(keyDirect3D, true);
+          rk2 = Registry.LocalMachine.OpenSubKey(keyAppPaths, true);
           String subKeyName = Path.GetFileName(Application.ExecutablePath);
           rk2.DeleteSubKey (subKeyName);
         }
@@ -494,7 +494,6 @@ namespace NorraBex {
           rk3.Close();
         }
       }
-      reg = null;
     } // checkWinStartUp_CheckedChanged()
 
     private void comboSkin_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -523,8 +522,7 @@ namespace NorraBex {
     } // linkLabel1_LinkClicked()
     private void buttonFileOK_Click(object sender, System.EventArgs e) {
       // on prend le répertoire de la dernière sélection
-      string r = m_Settings.DefaultBrowser.Length > 0 ? Path.GetDirectoryName(m_Settings.DefaultBrowser) : "";
-      openFileDialog.InitialDirectory = r;
+      openFileDialog.InitialDirectory = m_Settings.DefaultBrowser.Length > 0 ? Path.GetDirectoryName(m_Settings.DefaultBrowser) : "";
       if(openFileDialog.ShowDialog() == DialogResult.OK) {
         textBoxFile.Text = openFileDialog.FileName;
       }
@@ -558,13 +556,13 @@ namespace NorraBex {
     } // buttonFontRight_Click()
     private void buttonFontLeftReset_Click(object sender, System.EventArgs e) {
       // The reset font is Microsoft Sans Serif 8 pt regular, the same for all three lists.
-      labelFontLeft.Font = new Font("Microsoft Sans Serif", (float)8, FontStyle.Regular);
+      labelFontLeft.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular);
     } // buttonFontLeftReset_Click()
     private void buttonFontRightReset_Click(object sender, System.EventArgs e) {
-      labelFontRight.Font = new Font("Microsoft Sans Serif", (float)8, FontStyle.Regular);
+      labelFontRight.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular);
     } // buttonFontRightReset_Click()
     private void buttonFontPreviewReset_Click(object sender, System.EventArgs e) {
-      labelFontPreview.Font = new Font("Microsoft Sans Serif", (float)8, FontStyle.Regular);
+      labelFontPreview.Font = new Font("Microsoft Sans Serif", 8, FontStyle.Regular);
     } // buttonFontPreviewReset_Click()
     private void buttonFontPreview_Click(object sender, System.EventArgs e) {
       fntDlg.ShowColor = false;
@@ -588,11 +586,8 @@ namespace NorraBex {
       bulleMain.PlayAudioFile(textBoxAudioFileName.Text);
     } // buttonListen_Click()
     private void button4_Click(object sender, System.EventArgs e) {
-      string _userDirectory;
-      _userDirectory = System.Environment.SystemDirectory;
       // The Windows Media folder, reached by going up one level from the system directory.
-      _userDirectory += @"\..\Media";
-      audioFileDialog.InitialDirectory = _userDirectory;
+      audioFileDialog.InitialDirectory = System.Environment.SystemDirectory + @"\..\Media";
       if(audioFileDialog.ShowDialog(this) == DialogResult.OK) {
         textBoxAudioFileName.Text = audioFileDialog.FileName;
       }

@@ -138,8 +138,7 @@ namespace NorraBex
 				{
 					// A malformed or unreadable file is only logged to the console, leaving
 					// m_Settings null so ShowInitialDialog substitutes a fresh Settings.
-					XmlSerializer xs = null;
-					xs = new XmlSerializer(typeof(Settings));
+					XmlSerializer xs = new XmlSerializer(typeof(Settings));
 					// Unknown elements and attributes are routed to Settings handlers instead of
 					// failing the whole load, so files with extra fields still deserialize.
 					xs.UnknownNode += new System.Xml.Serialization.XmlNodeEventHandler(Settings.serializer_UnknownNode); 
