@@ -11,7 +11,6 @@ namespace NorraBex
     using System.Xml.Serialization;
     using System.Drawing;
     using NorraBex.Classes;
-    using NorraBex.Classes.LinkTags;
 
     using System.Diagnostics;
 
@@ -67,7 +66,7 @@ namespace NorraBex
         private int ResultsCount = 0;
 
         // parser
-        HTMLParser parse = new HTMLParser();
+        HTMLParser parser = new HTMLParser();
         
         // uri
         private Uri uri = null;
@@ -108,16 +107,16 @@ namespace NorraBex
                     // The keyword is encoded as code page 1251 and then decoded as ASCII. Every
                     // byte above 127 becomes '?', so only plain ASCII characters reach the query
                     // string.
-                    byte[] eancompatibleascii = Encoding.GetEncoding(1251).GetBytes(url);                    
-                    string stringEanCompatbleascii = Encoding.ASCII.GetString(eancompatibleascii);
-                    url = "http://www.feedsearch.example/rss/?q=" + System.Web.HttpUtility.UrlEncode(stringEanCompatbleascii);
+                    byte[] keywordBytes = Encoding.GetEncoding(1251).GetBytes(url);                    
+                    string asciiKeywords = Encoding.ASCII.GetString(keywordBytes);
+                    url = "http://www.feedsearch.example/rss/?q=" + System.Web.HttpUtility.UrlEncode(asciiKeywords);
                 }
 
                 // url
                 uri = new Uri(url);
 
                 // request
-                req = (HttpWebRequest)parentForm.Request(uri.AbsoluteUri);
+                req = parentForm.Request(uri.AbsoluteUri);
 
                 // add properties to request state
                 rs.Request = req;
@@ -306,7 +305,7 @@ namespace NorraBex
             this.menuCopyLink.ShowShortcut = ((bool)(resources.GetObject("menuCopyLink.ShowShortcut")));
             this.menuCopyLink.Text = resources.GetString("menuCopyLink.Text");
             this.menuCopyLink.Visible = ((bool)(resources.GetObject("menuCopyLink.Visible")));
-            this.menuCopyLink.Click += new System.EventHandler(this.menuItem2_Click);
+            this.menuCopyLink.Click += new System.EventHandler(this.menuCopyLink_Click);
             // 
             // imageListCheckBoxes
             // 
@@ -662,26 +661,26 @@ namespace NorraBex
         private bool SearchForAlternateLinks(string htmlContent)
         {
             // set le source
-            parse.Source = htmlContent;
+            parser.Source = htmlContent;
 
             // while pas fin du doc, parser
-            while (!parse.Eof())
+            while (!parser.Eof())
             {
                 // parse
-                parse.Parse();
+                parser.Parse();
 
                 // test
-                if (parse.m_tag != null && parse.m_tag.Length > 0)
+                if (parser.m_tag != null && parser.m_tag.Length > 0)
                 {
                     // fin du head
-                    if (parse.m_tag.ToLower() == "body")
+                    if (parser.m_tag.ToLower() == "body")
                         return false;
                     // link tag ?
-                    if (parse.m_tag.ToLower() == "link")
+                    if (parser.m_tag.ToLower() == "link")
                     {
 
                         // get the attributes
-                        AttributeList attrs = parse.GetTag();
+                        AttributeList attrs = parser.GetTag();
 
                         // isRSS ?
                         if (attrs["rel"] != null
@@ -708,7 +707,7 @@ namespace NorraBex
                             ResultsCount++;
                             labelResults.Text = labelFound.Text + " " + ResultsCount.ToString();
                         }
-                        parse.m_tag = "";
+                        parser.m_tag = "";
                     }
                 }
             }
@@ -722,8 +721,8 @@ namespace NorraBex
         /// 
         private void LogoRotate()
         {
-            int cmt = 0;
-            int cmt2 = 0;
+            int count = 0;
+            int frame = 0;
             do
             {
                 // With an empty image list the loop exits at once and the logo image is left
@@ -733,10 +732,10 @@ namespace NorraBex
 
                 // Frames are chosen as the counter modulo the frame count. With 3 images the
                 // sequence is 0, 1, 2, 0, 1 and so on, one frame every 30 ms.
-                cmt2 = cmt % imageListLogos.Images.Count;
-                cmt++;
+                frame = count % imageListLogos.Images.Count;
+                count++;
 
-                SetLogo(imageListLogos.Images[cmt2]);
+                SetLogo(imageListLogos.Images[frame]);
                 Thread.Sleep(30);
             } while (!m_SearchDone);
 
@@ -810,23 +809,20 @@ namespace NorraBex
                     if (response != null && response.ContentType.IndexOf("html") > 0)
                     {
                         // page search for alternate links
-                        string cl = "";
+                        string line = "";
                         string content = "";
 
                         // lecture du stream par ligne
                         StreamReader reader = null;
-
-                        LinkTagsCollection ltc = new LinkTagsCollection();
-
 
                         // The page is decoded as ISO-8859-1 and its lines are joined with line
                         // breaks, so a tag split across lines keeps its parts apart.
                         reader = new StreamReader(s, Encoding.GetEncoding("iso-8859-1"));
 
                         // look up all lines
-                        while ((cl = reader.ReadLine()) != null)
+                        while ((line = reader.ReadLine()) != null)
                         {
-                            content += cl + "\n";
+                            content += line + "\n";
                         }
 
                         // Results are added to the list inside SearchForAlternateLinks itself, so
@@ -845,19 +841,19 @@ namespace NorraBex
                         {
                             // Column 0 holds the title and column 1 the feed address. AddBtn_Click
                             // and the copy-link menu rely on this order.
-                            ListViewItem ljt = new ListViewItem(new string[]{flow.Channel.Title,rs.FlowUrl});
+                            ListViewItem lwi = new ListViewItem(new string[]{flow.Channel.Title,rs.FlowUrl});
                             // State image 0 means unchecked, 1 checked and 2 already subscribed.
                             // Subscribed rows are also shown in italics and are never added again.
-                            ljt.StateImageIndex =0;
+                            lwi.StateImageIndex =0;
                             // test
                             if (parentForm.m_listFlowsItems.ContainsKey(rs.FlowUrl))
                             {
 
-                                ljt.Font = new Font(ljt.Font, FontStyle.Italic);
-                                ljt.StateImageIndex=2;
+                                lwi.Font = new Font(lwi.Font, FontStyle.Italic);
+                                lwi.StateImageIndex=2;
                             }
                             this.listFeeds.Items.Add(
-                                ljt);
+                                lwi);
                             ResultsCount++;
                             labelResults.Text = labelFound.Text + " " + ResultsCount.ToString();
                         }
@@ -1015,7 +1011,7 @@ namespace NorraBex
             }
         }
 
-        private void menuItem2_Click(object sender, System.EventArgs e)
+        private void menuCopyLink_Click(object sender, System.EventArgs e)
         {
             // set to clipboard
             if(this.listFeeds.SelectedItems.Count>0)
