@@ -26,7 +26,7 @@ namespace NorraBex
 		byte[] m_PostData=null;
 		int m_Timeout=15000;
 
-		EventHandler v;
+		EventHandler m_NewElement;
 
 		string m_MasterLabel="";
 		public string MasterLabel
@@ -238,8 +238,8 @@ namespace NorraBex
 				// Only a successful download reaches here, so newFeed is non-null in this block.
 				if (m_Reachable)
 				{
-					bool b=false;
-					// on considčre que si aucun channel, aucun item ?!? : KO
+					bool changed=false;
+					// on considère que si aucun channel, aucun item ?!? : KO
 					if (newFeed.Channels!=null && newFeed.Channels.Count==0)
 					{
 						m_Reachable=false;
@@ -264,7 +264,7 @@ namespace NorraBex
 									if (!this.Contained(this.Channel.Items,item))
 									{
 										m_NewElements.Items.Add(item);
-										b=true;
+										changed=true;
 									}
 								}
 								foreach(Rss.RssItem item in this.Channel.Items)
@@ -272,7 +272,7 @@ namespace NorraBex
 									if (!this.Contained(newFeed.Channels[0].Items,item))
 									{
 										m_LostElements.Items.Add(item);
-										b=true;
+										changed=true;
 									}
 								}
 							}
@@ -280,12 +280,12 @@ namespace NorraBex
 					}
 					// The previous feed is replaced only after both diff lists are built from it.
 					m_ActualFeed=newFeed;
-					// (uniauement si Nouveautés ou disparition (on exclut la 1ere mise ˙ jour)
-					if (b)
+					// (uniquement si Nouveautés ou disparition (on exclut la 1ere mise à jour)
+					if (changed)
 					{
 						// The event fires only when something was added or removed.
-						if (v!=null)
-							v(this,null);
+						if (m_NewElement!=null)
+							m_NewElement(this,null);
 						updateDoneEvent.Set();
 					}
 				}
@@ -326,18 +326,17 @@ namespace NorraBex
 				return m_LostElements;
 			}
 		}
-		Rss.RssFeed newFeed=null;
 		public event EventHandler NewElement
 		{
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				v+=value;
+				m_NewElement+=value;
 			}
 			[System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				v-=value;
+				m_NewElement-=value;
 			}
 		}
 		/// <summary>
@@ -350,7 +349,6 @@ namespace NorraBex
 
 			try
 			{
-				request=null;
 				request = (HttpWebRequest)System.Net.WebRequest.Create(m_Url);
                     
 				if (m_PostData!=null && m_PostData.Length>0)
@@ -396,17 +394,16 @@ namespace NorraBex
 		private bool pass(Uri adress)
 		{
 			string host=adress.Host;
-			string uri=adress.AbsoluteUri;
 			string pseudo="";
 			string password="";
-			bool b=true;
-			// The dialog reports cancellation by setting pseudo to null; b says whether to save
-			// the login.
-			PasswordBox.AskCredential(adress,ref pseudo,ref password,ref b);
+			bool remember=true;
+			// The dialog reports cancellation by setting pseudo to null; remember says whether to
+			// save the login.
+			PasswordBox.AskCredential(adress,ref pseudo,ref password,ref remember);
 			if (pseudo!=null)
 			{
 				m_Credential=new NetworkCredential(pseudo , password);
-				if (b)
+				if (remember)
 				{
 					Settings st=Settings.ReadSettings();
 					st.SetAccess(host,pseudo,password);
