@@ -26,7 +26,7 @@ namespace NorraBex
 		private System.Windows.Forms.TextBox PercentComplete;
 		private System.Windows.Forms.TextBox bytesDownloadedTextBox;
 		
-		private System.Threading.Thread t = null;
+		private System.Threading.Thread m_Thread = null;
 
 		private System.ComponentModel.Container components = null;
 
@@ -62,20 +62,20 @@ namespace NorraBex
 			dnldThread.ProgressCallback += new DownloadProgressHandler(this.DownloadProgressCallback);
 
 			// create download thread
-			t = new Thread(new ThreadStart(dnldThread.Download));
+			m_Thread = new Thread(new ThreadStart(dnldThread.Download));
 			
 			// start thread
-			t.Start();
+			m_Thread.Start();
 			} else
 			{
 			this.Hide();
 			m_FileName = Application.StartupPath +"\\Attach\\"+ uri.AbsolutePath.Substring(uri.AbsolutePath.LastIndexOf("/")+1);			
 				
-			Process proc6=new Process();
-			proc6.StartInfo.FileName=this.m_FileName;
-			proc6.StartInfo.ErrorDialog=true;
-			proc6.StartInfo.CreateNoWindow=true;
-			try { proc6.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); } finally { proc6.Dispose(); }
+			Process process=new Process();
+			process.StartInfo.FileName=this.m_FileName;
+			process.StartInfo.ErrorDialog=true;
+			process.StartInfo.CreateNoWindow=true;
+			try { process.Start(); } catch (Exception ex) { Logs.Log(ex.Message + " (" + m_FileName + ")"); } finally { process.Dispose(); }
 			}
 		}
 		public Download(string url) : this(url, null) {}
@@ -372,8 +372,8 @@ namespace NorraBex
 			{
 				this.progressBar.Minimum = 0;this.progressBar.Maximum = totalBytes; this.progressBar.Value=bytesSoFar ;
 				this.bytesDownloadedTextBox.Text = bytesSoFar.ToString("#,##0") + " / " + totalBytes.ToString("#,##0");
-				double a = (double)this.progressBar.Value/totalBytes*100;
-				this.PercentComplete.Text = System.Math.Floor(a).ToString() + " %";
+				double percent = (double)this.progressBar.Value/totalBytes*100;
+				this.PercentComplete.Text = System.Math.Floor(percent).ToString() + " %";
 			}
 			else
 			{
@@ -393,10 +393,10 @@ namespace NorraBex
 				this.progressBar.Value = this.progressBar.Maximum = 1;
       }
 			Uri uri = new Uri(this.m_Url);
-			bool NoDownload= true;
+			bool openFile= true;
 			if (this.m_FileName.Length>0)
 			{
-				NoDownload = false;
+				openFile = false;
 			}
 			else
 			{
@@ -414,7 +414,7 @@ BinaryWriter w = new BinaryWriter( new FileStream(m_FileName, System.IO.FileMode
 					try { w.Write(dataDownloaded); } finally { w.Close(); }
 				
 				
-if(NoDownload)
+if(openFile)
 				{
 
 					Process myProcess;
@@ -446,25 +446,25 @@ if(NoDownload)
 			dnldThread.ProgressCallback += new DownloadProgressHandler(this.DownloadProgressCallback);
 
 			// create download thread
-			t = new Thread(new ThreadStart(dnldThread.Download));
+			m_Thread = new Thread(new ThreadStart(dnldThread.Download));
 
 			// start thread
-			t.Start();
+			m_Thread.Start();
 
 		}
 
 		private void CancelBtn_Click(object sender, System.EventArgs e)
 		{
-			if (t != null)
-				t.Abort();
+			if (m_Thread != null)
+				m_Thread.Abort();
 			this.Close();	
 		}
 
 		private void Download_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			if(t != null)
+			if(m_Thread != null)
 			{
-				t.Abort();
+				m_Thread.Abort();
 			}
 		}
 	}
