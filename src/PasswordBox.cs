@@ -343,33 +343,33 @@ namespace NorraBex
 		/// <param name="remember">Sortie : faut il se souvenir du mot de passe ?</param>
 		public static void AskCredential(Uri uri, ref string user, ref string password, ref bool remember)
 		{
-			PasswordBox pc = new PasswordBox();
+			PasswordBox box = new PasswordBox();
 			
 			s_Site = uri;
-			pc.textLogin.Text = Settings.GetUserByDomain(uri.Host);
+			box.textLogin.Text = Settings.GetUserByDomain(uri.Host);
 			// When a known login is pre-filled, focus starts in the password box.
-			if (pc.textLogin.Text.Length > 0)
-				pc.textPass.Select();
+			if (box.textLogin.Text.Length > 0)
+				box.textPass.Select();
 
 			//si l'erreur est dans l'adresse du flux RSS donnée par la rubrique RSS, on affiche un lien pour créer un compte.
 			if (uri.AbsoluteUri.IndexOf("/rss/rss_master")>-1)
-				pc.linkLabel1.Visible=true;
+				box.linkLabel1.Visible=true;
 
-			pc.labelSite.Text = uri.Host;
+			box.labelSite.Text = uri.Host;
 			// Keeps the prompt above other windows so it is not missed.
-			pc.TopMost = true;
+			box.TopMost = true;
 			// Closing the dialog without a button counts as Cancel.
 			s_User = null;
 			// Blocks until a button handler closes the dialog; Escape runs the Cancel handler too,
 			// since it is the CancelButton.
-			pc.ShowDialog();
+			box.ShowDialog();
 			// Results are read from static fields, so they hold what this dialog's OK stored. After
 			// Cancel the user comes back null, while password and remember keep the values from the
 			// previous OK.
 			user = s_User;
 			password = s_Pass;
 			remember = s_Remember;
-			pc.Dispose();
+			box.Dispose();
 		}
 		#endregion
 

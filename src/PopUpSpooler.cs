@@ -25,13 +25,13 @@ namespace NorraBex
 
 		#endregion
 
-		public PopUpSpooler(ContainerControl sender, Delegate senderDelegate, Delegate taskbarNotifierClosedDelegate, FlowManager flow, AutoResetEvent mre)
+		public PopUpSpooler(ContainerControl sender, Delegate senderDelegate, Delegate taskbarNotifierClosedDelegate, FlowManager flow, AutoResetEvent popUpEvent)
 		{
 			m_Flow = flow;
 			m_Sender = sender;
 			m_SenderDelegate = senderDelegate;
 			m_TaskbarNotifierClosedDelegate = taskbarNotifierClosedDelegate;
-			m_popUpEvent = mre;
+			m_popUpEvent = popUpEvent;
 		}
 
 		public void Start(object obj)

@@ -476,10 +476,10 @@ namespace CustomUIControls
         {
             Skin skin = new Skin();
             string directory = Application.StartupPath + "\\skins\\" + folder + "\\";
-            System.IO.DirectoryInfo dica = new DirectoryInfo(directory);
+            System.IO.DirectoryInfo directoryInfo = new DirectoryInfo(directory);
             System.IO.FileInfo finfo = new FileInfo(directory + "skin.xml");
 
-            if (dica.Exists && finfo.Exists)
+            if (directoryInfo.Exists && finfo.Exists)
             {
                 // The stream is closed in the finally block whether deserialization succeeds or
                 // throws.
