@@ -220,25 +220,25 @@ namespace NorraBex {
       string keyname = @"AppEvents\Schemes\Apps\.Default";
       PropertyCollection events = new PropertyCollection();
       try {
-        key1 = Registry.CurrentUser.OpenSubKey(keyname, false);
-        foreach(string s in key1.GetSubKeyNames()) {
-          // Each key2 is closed before the next one is opened; the last one in finally.
-          if(key2 != null) {
-            key2.Close();
+        schemeKey = Registry.CurrentUser.OpenSubKey(keyname, false);
+        foreach(string s in schemeKey.GetSubKeyNames()) {
+          // Each soundKey is closed before the next one is opened; the last one in finally.
+          if(soundKey != null) {
+            soundKey.Close();
           }
-          key2 = key1.OpenSubKey (s + @"\.Current", false);
-          if(key2 != null && key2.GetValue(null, "").ToString().Length > 0) {
-            events.Add(s, key2.GetValue(null).ToString());
+          soundKey = schemeKey.OpenSubKey (s + @"\.Current", false);
+          if(soundKey != null && soundKey.GetValue(null, "").ToString().Length > 0) {
+            events.Add(s, soundKey.GetValue(null).ToString());
           }
         }
       } catch (Exception e) {
         Logs.Log(e.Message);
       } finally {
-        if(key1 != null) {
-          key1.Close();
+        if(schemeKey != null) {
+          schemeKey.Close();
         }
-        if(key2 != null) {
-          key2.Close();
+        if(soundKey != null) {
+          soundKey.Close();
         }
       }
       return events;
@@ -431,21 +431,21 @@ namespace NorraBex {
     } // opacity_Scroll()
     private bool WinStartCheck() {
       RegistryKey rk = null;
-      bool b = false;
+      bool registered = false;
       string keyname = @"Software\Microsoft\Windows\CurrentVersion\Run";
       try {
         // Looks for a value named "NorraBex" in the machine-wide Run key. The setter below names
         // its value after the assembly.
         rk = Registry.LocalMachine.OpenSubKey(keyname, false);
         if(rk.GetValue("NorraBex") != null) {
-          b = true;
+          registered = true;
         } else {
-          b = false;
+          registered = false;
         }
       } finally {
         rk.Close();
       }
-      return b;
+      return registered;
     } // winStartCheck()
     private void checkWinStartUp_CheckedChanged(object sender, System.EventArgs e) {
       RegistryKey rk = null;

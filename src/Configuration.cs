@@ -110,8 +110,8 @@ namespace NorraBex
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Button buttonListen;
 		private System.ComponentModel.Container components = null;
-		Microsoft.Win32.RegistryKey key1;
-		Microsoft.Win32.RegistryKey key2;
+		Microsoft.Win32.RegistryKey schemeKey;
+		Microsoft.Win32.RegistryKey soundKey;
 
 
 		private System.Windows.Forms.TextBox textBoxAudioFileName;
