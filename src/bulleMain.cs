@@ -388,9 +388,7 @@ namespace NorraBex
 			if (m_Settings.Discret)
 				return;
 			PopUpSpooler spooler = new PopUpSpooler(this, new PopUpDelegate(ShowPopUp), new PopUpClosedDelegate(PopUpClosed), flow, m_PopUpEvent);
-			Thread thread = new Thread(new ParameterizedThreadStart(spooler.Start));
-			thread.IsBackground = true;
-			thread.Start();
+			StartThread(delegate { spooler.Start(null); });
 		}
 
 		/// <summary>
